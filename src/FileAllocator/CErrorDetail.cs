@@ -145,6 +145,39 @@ namespace FileAllocator
 			return pErrorStr;
 		}
 
+		private void InitDescTable()
+		{
+			string[] pMessages = new string[] {
+				"No error.",
+				"Init has already been called.",
+				"Init has not been called.",
+				"Invalid pointer (null parameter).",
+				"Allocation has not been started.",
+				"Failed in the calculation of the metadata length.",
+				"Failed in the layer break.",
+				"The layer size is invalid.",
+				"Allocation was aborted.",
+				"Allocation failed.",
+				"Failed in the analysis of the FS descriptor XML.",
+				"Failed to create UDF.xml.",
+				"Failed to create the PIC file.",
+				"Failed to create the file address map file.",
+				"The FS descriptor XML is invalid.",
+				"Memory allocation failed.",
+				"The seamless jump distance is too large.",
+				"An exception occurred.",
+				"Unknown error."
+			};
+
+			m_DescTableCnt = (uint)FileAllocatorErrorCode.STS_NUM;
+			m_DescTable = new ErrorDescription[m_DescTableCnt];
+			for( int i = 0; i < m_DescTableCnt; ++i )
+			{
+				m_DescTable[i].code = (FileAllocatorErrorCode)i;
+				m_DescTable[i].Message = pMessages[i];
+			}
+		}
+
 		public void _DbgTrace(string pStr1, string pStr2)
 		{
 		}

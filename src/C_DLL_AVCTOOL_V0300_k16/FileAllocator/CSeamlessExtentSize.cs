@@ -30,6 +30,18 @@ namespace FileAllocator
 		public string m_errorStr;
 
 		/// <summary>
+		/// Constructor
+		/// </summary>
+		public CSeamlessExtentSize(uint recRate, uint width, bool layer, MuxDriveType type)
+		{
+			m_nRecRate = recRate;
+			m_nWidth = width;
+			m_bLayer = layer;
+			m_driveType = type;
+			m_errorStr = "";
+		}
+
+		/// <summary>
 		/// MinimumSize Extent Calculation
 		/// </summary>
 		/// <returns>bytes. -1:fail</returns>

@@ -20,6 +20,12 @@ namespace FileAllocator
 		IMFData_MSTSInfo		m_data;
 		bool				m_bIsRead;
 
+		public CIMF_m2ts(string pPath)
+					: base(FileType.FileType_m2tsifo, pPath, 0, 0)
+		{
+			m_bIsRead = false;
+		}
+
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public override bool Open()
@@ -189,6 +195,42 @@ namespace FileAllocator
 		public override void Close()
 		{
 			closeDB();
+		}
+
+		// cpi.list の1行(PID 符号化方式 CPIファイル名)を読む。終端またはエラーで false
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool ReadLine(ref IMFData_CPIList pData)
+		{
+			string pLine = null;
+			string[] pFields = null;
+
+			if (m_pTxtReader == null && !Open())
+			{
+				return false;
+			}
+
+			try
+			{
+				while ((pLine = m_pTxtReader.ReadLine()) != null)
+				{
+					pFields = pLine.Split(new char[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries);
+					if (pFields.Length >= 3)
+					{
+						pData = new IMFData_CPIList();
+						pData.uiPID = Convert.ToUInt16(pFields[0], pFields[0].StartsWith("0x") ? 16 : 10);
+						pData.byStream_coding_type = Convert.ToByte(pFields[1], pFields[1].StartsWith("0x") ? 16 : 10);
+						pData.pCPIFileName = pFields[2];
+						return true;
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+
+			closeDB();
+			m_pTxtReader = null;
+			return false;
 		}
 	};
 
