@@ -5,6 +5,11 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 namespace FileAllocator {
     public partial class NewDataSet : DataSet {
+        public NewDataSet() {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
         private void InitClass() {
             this.DataSetName = "NewDataSet";
             this.Prefix = "";

@@ -14,6 +14,18 @@ namespace FileAllocator {
         ///</summary>
         public partial class Current_File_IDDataTable : DataTable, System.Collections.IEnumerable {
             
+            private DataColumn columnCurrent_File_ID_text;
+            
+            private DataColumn columnPrevious_Id;
+            
+            private NewDataSet.Current_File_IDRowChangeEventHandler jd;
+            
+            private NewDataSet.Current_File_IDRowChangeEventHandler je;
+            
+            private NewDataSet.Current_File_IDRowChangeEventHandler jf;
+            
+            private NewDataSet.Current_File_IDRowChangeEventHandler jg;
+            
             internal Current_File_IDDataTable(DataTable table) : 
                     base(table.TableName) {
                 this.jd = null;
@@ -332,6 +344,9 @@ namespace FileAllocator {
             ///Sets the value of the 'Layer_max_size' column.
             ///</summary>
             public uint Layer_max_size {
+                get {
+                    return ((uint)(this[this.tableLayer_Info.Layer_max_sizeColumn]));
+                }
                 set {
                     this[this.tableLayer_Info.Layer_max_sizeColumn] = value;
                 }
@@ -367,6 +382,9 @@ namespace FileAllocator {
             ///Sets the value of the 'Current_File_ID_text' column.
             ///</summary>
             public uint Current_File_ID_text {
+                get {
+                    return ((uint)(this[this.tableCurrent_File_ID.Current_File_ID_textColumn]));
+                }
                 set {
                     this[this.tableCurrent_File_ID.Current_File_ID_textColumn] = value;
                 }
@@ -402,6 +420,9 @@ namespace FileAllocator {
             ///Sets the value of the 'File_ID' column.
             ///</summary>
             public uint File_ID {
+                get {
+                    return ((uint)(this[this.tablePrevious.File_IDColumn]));
+                }
                 set {
                     this[this.tablePrevious.File_IDColumn] = value;
                 }
