@@ -111,6 +111,14 @@ namespace FileAllocator {
 			public named_streamsRow Newnamed_streamsRow() {
 				return ((named_streamsRow)(this.NewRow()));
 			}
+			
+			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+				return new named_streamsRow(builder);
+			}
+			
+			protected override global::System.Type GetRowType() {
+				return typeof(named_streamsRow);
+			}
 		}
 	}
 }

@@ -12,6 +12,60 @@ namespace FileAllocator {
         ///</summary>
         public partial class File_attributesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
+			private global::System.Data.DataColumn columnMask;
+			private global::System.Data.DataColumn columnFile_attributes_text;
+			private global::System.Data.DataColumn columnfile_entry_Id;
+			private global::FileAllocator.udf_image.File_attributesRowChangeEventHandler jx;
+			private global::FileAllocator.udf_image.File_attributesRowChangeEventHandler jy;
+			private global::FileAllocator.udf_image.File_attributesRowChangeEventHandler jz;
+			private global::FileAllocator.udf_image.File_attributesRowChangeEventHandler ka;
+
+			internal File_attributesDataTable(global::System.Data.DataTable table) : 
+					base(table.TableName) {
+				if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+					this.CaseSensitive = table.CaseSensitive;
+				}
+				if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+					this.Locale = table.Locale;
+				}
+				if ((table.Namespace != table.DataSet.Namespace)) {
+					this.Namespace = table.Namespace;
+				}
+				this.Prefix = table.Prefix;
+				this.MinimumCapacity = table.MinimumCapacity;
+				this.DisplayExpression = table.DisplayExpression;
+			}
+
+			internal File_attributesDataTable() : 
+					base("File_attributes") {
+				this.InitClass();
+			}
+
+			[global::System.ComponentModel.Browsable(false)]
+			public int Count {
+				get {
+					return this.Rows.Count;
+				}
+			}
+
+			internal global::System.Data.DataColumn MaskColumn {
+				get {
+					return this.columnMask;
+				}
+			}
+
+			internal global::System.Data.DataColumn File_attributes_textColumn {
+				get {
+					return this.columnFile_attributes_text;
+				}
+			}
+
+			internal global::System.Data.DataColumn file_entry_IdColumn {
+				get {
+					return this.columnfile_entry_Id;
+				}
+			}
+
 			/// <summary>
 			///Gets the row at the given index.
 			///</summary>

@@ -31,6 +31,14 @@ namespace FileAllocator {
         public delegate void identifierRowChangeEventHandler(object sender, identifierRowChangeEvent e);
         public delegate void named_streamsRowChangeEventHandler(object sender, named_streamsRowChangeEvent e);
         public partial class logical_dir_structRow : global::System.Data.DataRow {
+            
+            private logical_dir_structDataTable tablelogical_dir_struct;
+            
+            internal logical_dir_structRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tablelogical_dir_struct = ((logical_dir_structDataTable)(this.Table));
+            }
+            
             public @directoryRow[] GetdirectoryRows() {
                 @directoryRow[] returnValue = ((@directoryRow[])(this.GetChildRows(this.Table.ChildRelations["logical_dir_struct_directory"])));
                 return returnValue;
@@ -983,6 +991,267 @@ namespace FileAllocator {
             public global::System.Data.DataRowAction Action {
                 get {
                     return this.eventAction;
+                }
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+        public class volumeRow : global::System.Data.DataRow {
+
+            private volumeDataTable tablevolume;
+
+            internal volumeRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tablevolume = ((volumeDataTable)(this.Table));
+            }
+            
+            public uint sectors {
+                set {
+                    this[this.tablevolume.sectorsColumn] = value;
+                }
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+        public class volumeRowChangeEvent : global::System.EventArgs {
+            
+            private volumeRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            public volumeRowChangeEvent(volumeRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public volumeRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+        public class layer_break_pointRow : global::System.Data.DataRow {
+
+            private layer_break_pointDataTable tablelayer_break_point;
+
+            internal layer_break_pointRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tablelayer_break_point = ((layer_break_pointDataTable)(this.Table));
+            }
+            
+            public uint LBN {
+                set {
+                    this[this.tablelayer_break_point.LBNColumn] = value;
+                }
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+        public class layer_break_pointRowChangeEvent : global::System.EventArgs {
+            
+            private layer_break_pointRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            public layer_break_pointRowChangeEvent(layer_break_pointRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public layer_break_pointRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+        public class partitionRow : global::System.Data.DataRow {
+
+            private partitionDataTable tablepartition;
+
+            internal partitionRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tablepartition = ((partitionDataTable)(this.Table));
+            }
+            
+            public uint access_type {
+                set {
+                    this[this.tablepartition.access_typeColumn] = value;
+                }
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+        public class partitionRowChangeEvent : global::System.EventArgs {
+            
+            private partitionRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            public partitionRowChangeEvent(partitionRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public partitionRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+        public class identifierRow : global::System.Data.DataRow {
+
+            private identifierDataTable tableidentifier;
+
+            internal identifierRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableidentifier = ((identifierDataTable)(this.Table));
+            }
+            
+            public string volume_id {
+                set {
+                    this[this.tableidentifier.volume_idColumn] = value;
+                }
+            }
+            
+            public string volume_set_id {
+                set {
+                    this[this.tableidentifier.volume_set_idColumn] = value;
+                }
+            }
+            
+            public string application_id {
+                set {
+                    this[this.tableidentifier.application_idColumn] = value;
+                }
+            }
+            
+            public string implementation_id {
+                set {
+                    this[this.tableidentifier.implementation_idColumn] = value;
+                }
+            }
+            
+            public string implementation_use {
+                set {
+                    this[this.tableidentifier.implementation_useColumn] = value;
+                }
+            }
+            
+            public string logical_volume_id {
+                set {
+                    this[this.tableidentifier.logical_volume_idColumn] = value;
+                }
+            }
+            
+            public string file_set_id {
+                set {
+                    this[this.tableidentifier.file_set_idColumn] = value;
+                }
+            }
+            
+            public global::System.DateTime Recording_date_time {
+                set {
+                    this[this.tableidentifier.Recording_date_timeColumn] = value;
+                }
+            }
+            
+            public void SetRecording_date_timeNull() {
+                this[this.tableidentifier.Recording_date_timeColumn] = global::System.Convert.DBNull;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+        public class identifierRowChangeEvent : global::System.EventArgs {
+            
+            private identifierRow eventRow;
+            
+            private global::System.Data.DataRowAction eventAction;
+            
+            public identifierRowChangeEvent(identifierRow row, global::System.Data.DataRowAction action) {
+                this.eventRow = row;
+                this.eventAction = action;
+            }
+            
+            public identifierRow Row {
+                get {
+                    return this.eventRow;
+                }
+            }
+            
+            public global::System.Data.DataRowAction Action {
+                get {
+                    return this.eventAction;
+                }
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+        public class outputRow : global::System.Data.DataRow {
+
+            private outputDataTable tableoutput;
+
+            internal outputRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableoutput = ((outputDataTable)(this.Table));
+            }
+            
+            public string Filename_Image {
+                set {
+                    this[this.tableoutput.Filename_ImageColumn] = value;
+                }
+            }
+            
+            public string Filename_Image_digest {
+                set {
+                    this[this.tableoutput.Filename_Image_digestColumn] = value;
+                }
+            }
+            
+            public string Filename_Image0 {
+                set {
+                    this[this.tableoutput.Filename_Image0Column] = value;
+                }
+            }
+            
+            public string Filename_Image0_digest {
+                set {
+                    this[this.tableoutput.Filename_Image0_digestColumn] = value;
+                }
+            }
+            
+            public string Filename_Image1 {
+                set {
+                    this[this.tableoutput.Filename_Image1Column] = value;
+                }
+            }
+            
+            public string Filename_Image1_digest {
+                set {
+                    this[this.tableoutput.Filename_Image1_digestColumn] = value;
                 }
             }
         }

@@ -595,5 +595,93 @@ namespace FileAllocator {
             this.relationnamed_streams_named_stream = this.Relations["named_streams_named_stream"];
             this.relationUID_mapping_data_UID_mapping_data_extent = this.Relations["UID_mapping_data_UID_mapping_data_extent"];
         }
+
+        private void InitClass() {
+            this.DataSetName = "udf_image";
+            this.Prefix = "";
+            this.Namespace = "";
+            this.EnforceConstraints = true;
+            this.tablevolume = new volumeDataTable();
+            base.Tables.Add(this.tablevolume);
+            this.tablelayer_break_point = new layer_break_pointDataTable();
+            base.Tables.Add(this.tablelayer_break_point);
+            this.tablepartition = new partitionDataTable();
+            base.Tables.Add(this.tablepartition);
+            this.tableidentifier = new identifierDataTable();
+            base.Tables.Add(this.tableidentifier);
+            this.tablelogical_dir_struct = new logical_dir_structDataTable();
+            base.Tables.Add(this.tablelogical_dir_struct);
+            this.tabledirectory = new directoryDataTable();
+            base.Tables.Add(this.tabledirectory);
+            this.tablefile_entry = new file_entryDataTable();
+            base.Tables.Add(this.tablefile_entry);
+            this.tableFile_attributes = new File_attributesDataTable();
+            base.Tables.Add(this.tableFile_attributes);
+            this.tablephysical_dir_struct = new physical_dir_structDataTable();
+            base.Tables.Add(this.tablephysical_dir_struct);
+            this.tablefile = new fileDataTable();
+            base.Tables.Add(this.tablefile);
+            this.tablefile_extent = new file_extentDataTable();
+            base.Tables.Add(this.tablefile_extent);
+            this.tableunallocated_space_bitmap = new unallocated_space_bitmapDataTable();
+            base.Tables.Add(this.tableunallocated_space_bitmap);
+            this.tablemetadata = new metadataDataTable();
+            base.Tables.Add(this.tablemetadata);
+            this.tablemetadata_extent = new metadata_extentDataTable();
+            base.Tables.Add(this.tablemetadata_extent);
+            this.tablemetadata_mirror = new metadata_mirrorDataTable();
+            base.Tables.Add(this.tablemetadata_mirror);
+            this.tablemetadata_mirror_extent = new metadata_mirror_extentDataTable();
+            base.Tables.Add(this.tablemetadata_mirror_extent);
+            this.tablenamed_streams = new named_streamsDataTable();
+            base.Tables.Add(this.tablenamed_streams);
+            this.tablenamed_stream = new named_streamDataTable();
+            base.Tables.Add(this.tablenamed_stream);
+            this.tablecompressed_file = new compressed_fileDataTable();
+            base.Tables.Add(this.tablecompressed_file);
+            this.tableoutput = new outputDataTable();
+            base.Tables.Add(this.tableoutput);
+            this.tablealloc_log = new alloc_logDataTable();
+            base.Tables.Add(this.tablealloc_log);
+            this.tableCommon_data = new Common_dataDataTable();
+            base.Tables.Add(this.tableCommon_data);
+            this.tableUID_mapping_data = new UID_mapping_dataDataTable();
+            base.Tables.Add(this.tableUID_mapping_data);
+            this.tableUID_mapping_data_extent = new UID_mapping_data_extentDataTable();
+            base.Tables.Add(this.tableUID_mapping_data_extent);
+            this.relationfile_entry_File_attributes = new global::System.Data.DataRelation("file_entry_File_attributes", this.tablefile_entry.file_entry_IdColumn, this.tableFile_attributes.file_entry_IdColumn, false);
+            this.relationfile_entry_File_attributes.Nested = true;
+            this.Relations.Add(this.relationfile_entry_File_attributes);
+            this.relationdirectory_file_entry = new global::System.Data.DataRelation("directory_file_entry", this.tabledirectory.directory_IdColumn, this.tablefile_entry.directory_IdColumn, false);
+            this.relationdirectory_file_entry.Nested = true;
+            this.Relations.Add(this.relationdirectory_file_entry);
+            this.relationlogical_dir_struct_directory = new global::System.Data.DataRelation("logical_dir_struct_directory", this.tablelogical_dir_struct.logical_dir_struct_IdColumn, this.tabledirectory.logical_dir_struct_IdColumn, false);
+            this.relationlogical_dir_struct_directory.Nested = true;
+            this.Relations.Add(this.relationlogical_dir_struct_directory);
+            this.relationfile_file_extent = new global::System.Data.DataRelation("file_file_extent", this.tablefile.file_Id_0Column, this.tablefile_extent.file_Id_0Column, false);
+            this.relationfile_file_extent.Nested = true;
+            this.Relations.Add(this.relationfile_file_extent);
+            this.relationphysical_dir_struct_file = new global::System.Data.DataRelation("physical_dir_struct_file", this.tablephysical_dir_struct.physical_dir_struct_IdColumn, this.tablefile.physical_dir_struct_IdColumn, false);
+            this.relationphysical_dir_struct_file.Nested = true;
+            this.Relations.Add(this.relationphysical_dir_struct_file);
+            this.relationmetadata_metadata_extent = new global::System.Data.DataRelation("metadata_metadata_extent", this.tablemetadata.metadata_IdColumn, this.tablemetadata_extent.metadata_IdColumn, false);
+            this.relationmetadata_metadata_extent.Nested = true;
+            this.Relations.Add(this.relationmetadata_metadata_extent);
+            this.relationmetadata_mirror_metadata_mirror_extent = new global::System.Data.DataRelation("metadata_mirror_metadata_mirror_extent", this.tablemetadata_mirror.metadata_mirror_IdColumn, this.tablemetadata_mirror_extent.metadata_mirror_IdColumn, false);
+            this.relationmetadata_mirror_metadata_mirror_extent.Nested = true;
+            this.Relations.Add(this.relationmetadata_mirror_metadata_mirror_extent);
+            this.relationnamed_streams_named_stream = new global::System.Data.DataRelation("named_streams_named_stream", this.tablenamed_streams.named_streams_IdColumn, this.tablenamed_stream.named_streams_IdColumn, false);
+            this.relationnamed_streams_named_stream.Nested = true;
+            this.Relations.Add(this.relationnamed_streams_named_stream);
+            this.relationUID_mapping_data_UID_mapping_data_extent = new global::System.Data.DataRelation("UID_mapping_data_UID_mapping_data_extent", this.tableUID_mapping_data.UID_mapping_data_IdColumn, this.tableUID_mapping_data_extent.UID_mapping_data_IdColumn, false);
+            this.relationUID_mapping_data_UID_mapping_data_extent.Nested = true;
+            this.Relations.Add(this.relationUID_mapping_data_UID_mapping_data_extent);
+        }
+
+        private void SchemaChanged(object sender, global::System.ComponentModel.CollectionChangeEventArgs e) {
+            if ((e.Action == global::System.ComponentModel.CollectionChangeAction.Remove)) {
+                this.InitVars();
+            }
+        }
     }
 }
