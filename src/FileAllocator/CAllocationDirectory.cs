@@ -17,6 +17,12 @@ namespace FileAllocator
 		private System.Collections.ArrayList m_pChild;
 		private CBaseFile m_pParentDir;
 
+		public CAllocationDirectory(uint nDirId, string pFileName, CAllocationDirectory pParentDir) : base((byte)FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY, nDirId, 0, pFileName, null, null)
+		{
+			m_pParentDir = pParentDir;
+			m_pChild = new System.Collections.ArrayList();
+		}
+
 		public uint NumOfAllFilesAndDirectories
 		{
 			get{return (m_nNumOfAllFiles + m_nNumOfAllDirectories);}

@@ -184,6 +184,14 @@ namespace FileAllocator
 			return true;
 		}
 
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool SearchImfFolder()
+		{
+			if( m_pImfFolder == null || m_pImfFolder.Length == 0 )
+				return false;
+			return System.IO.File.Exists(String.Format("{0}/m2ts.ifo", m_pImfFolder));
+		}
+
 		[return: MarshalAs( UnmanagedType.U1 )]
 		public bool AddExtent(byte byLayer, uint nLBN, uint nExtentLength, uint nExtentSector)
 		{

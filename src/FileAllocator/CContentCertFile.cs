@@ -55,10 +55,13 @@ namespace FileAllocator
         UInt16                      m_Minimum_CRL_Version;
         //  16bit Variable : reserved(0)
         UInt16                      m_reserved02;
+        //  delegates for the Unit_Key_RO.inf reader
+        ErrorDelegate               m_pED;
+        WarningDelegate             m_pWD;
 
         //................
         // constructor
-        public CContentCertFile(ErrorDelegate pED, WarningDelegate pWD) : base(pED, pWD){}
+        public CContentCertFile(ErrorDelegate pED, WarningDelegate pWD) : base(pED, pWD){ m_pED = pED; m_pWD = pWD; }
 
         //................
         // method
@@ -287,7 +290,7 @@ namespace FileAllocator
             Int32       cpsNum;
             Int32       clipNum;
             Int32       resizeFileLength;
-            clipNum = Module.fl(m_files, layerBreakFileID, m_layerNo);
+            clipNum = Module.GetM2TSFileNum(m_files, layerBreakFileID, m_layerNo);
             cpsNum = m_UKInf.GetCPSUnitCount();
 
             // get resize file length.
@@ -531,7 +534,7 @@ namespace FileAllocator
                 //
                 //  Compare File & Directory Name
                 //  FILE & DIRECTORY SAME NAME
-                if ((CBaseFile.FILE_TYPE.FILE               == file.FileType)
+                if (((int)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_FILE == file.FileType)
                 &&  (0                                      == String.Compare(file.FileName, name, true))
                 ){
                     CAllocationFile  fileAllocate = (CAllocationFile)file;
@@ -562,7 +565,7 @@ namespace FileAllocator
                 //
                 //  Compare File & Directory Name
                 //  FILE & DIRECTORY SAME NAME
-                if ((CBaseFile.FILE_TYPE.FILE               == file.FileType)
+                if (((int)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_FILE == file.FileType)
                 &&  (0                                      == String.Compare(file.FileName, name, true))
                 ){
                     CAllocationFile  fileAllocate = (CAllocationFile)file;
@@ -684,6 +687,175 @@ namespace FileAllocator
             bool bStatus = Write(pbytes);
 
             return bStatus;
+        }
+
+        //  Check Layer Number(Content001.cer needs two layers).
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool CheckLayerNo()
+        {
+            Byte        layerNum = (Byte)((m_contentHashTable.LayerBreakLBN == 0) ? 1 : 2);
+            String      strMsg;
+
+            if (m_layerNo < layerNum)
+            {
+                return true;
+            }
+            strMsg = string.Format(CultureInfo.InvariantCulture, "Layer number of the Content Certificate is invalid. {0}", m_path);
+            m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_ALLOCATE_FAIL, this, strMsg);
+            base.ThrowMuxErr(MuxStatusCode.ERR_CRITICAL, strMsg);
+            return false;
+        }
+
+        //  make Unit_Key_RO.inf object and read it.
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool CreateUKInfFileObject()
+        {
+            CAllocationFile     allocFile = null;
+            String              strMsg;
+
+            if (null != m_UKInf)
+            {
+                return true;
+            }
+            allocFile = FindFileAACS("Unit_Key_RO.inf", false);
+            if (null == allocFile)
+            {
+                strMsg = "Unit_Key_RO.inf is not found.";
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_ALLOCATE_FAIL, this, strMsg);
+                base.ThrowMuxErr(MuxStatusCode.ERR_CRITICAL, strMsg);
+                return false;
+            }
+            m_UKInf = new CUKInfFile(m_pED, m_pWD);
+            m_UKInf.SetError(m_pError);
+            m_UKInf.SetPath(allocFile.FilePath);
+            if (false == m_UKInf.ReadInfo())
+            {
+                m_UKInf = null;
+                return false;
+            }
+            return true;
+        }
+
+        //  Check CPS Unit numbers of the files and CPSUnitxxxxx.cci against Unit_Key_RO.inf.
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool CheckCPSUnitNoAndCci()
+        {
+            UInt16              cpsNum = m_UKInf.GetCPSUnitCount();
+            UInt16              maxNo = 0;
+            String              strMsg = null;
+            CAllocationFile     allocFile = null;
+            int                 i;
+
+            for (i = 0; i < m_files.Count; i++)
+            {
+                allocFile = m_files[i] as CAllocationFile;
+                if (null != allocFile && !allocFile.AACSFile && maxNo < allocFile.CpsUnitNo)
+                {
+                    maxNo = allocFile.CpsUnitNo;
+                }
+            }
+            //  no file in a CPS Unit(CP_Mode 128): nothing to check
+            if (0 == maxNo)
+            {
+                return true;
+            }
+            if (cpsNum != maxNo)
+            {
+                strMsg = string.Format(CultureInfo.InvariantCulture, "The number of CPS Units({0}) differs from Unit_Key_RO.inf({1}).", maxNo, cpsNum);
+            }
+            for (i = 1; null == strMsg && i <= cpsNum; i++)
+            {
+                if (null == FindFileAACS(string.Format(CultureInfo.InvariantCulture, "CPSUnit{0:D5}.cci", i), false))
+                {
+                    strMsg = string.Format(CultureInfo.InvariantCulture, "CPSUnit{0:D5}.cci is not found.", i);
+                }
+            }
+            if (null != strMsg)
+            {
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_ALLOCATE_FAIL, this, strMsg);
+                base.ThrowMuxErr(MuxStatusCode.ERR_CRITICAL, strMsg);
+                return false;
+            }
+            return true;
+        }
+
+        //  Make CPSUnitxxxxx.cci File List ordered by file name.
+        private ArrayList MakeCciFileList()
+        {
+            ArrayList           names = new ArrayList();
+            ArrayList           files = new ArrayList();
+            CAllocationFile     allocFile = null;
+            int                 i;
+
+            for (i = 0; i < m_files.Count; i++)
+            {
+                allocFile = m_files[i] as CAllocationFile;
+                if (null != allocFile && allocFile.AACSFile && !allocFile.BackUpFile
+                &&  0 == String.Compare(allocFile.FileExt, ".cci", true)
+                ){
+                    names.Add(allocFile.FileName);
+                }
+            }
+            if (0 == names.Count)
+            {
+                return null;
+            }
+            names.Sort(new COutFileNameCompareClass());
+            for (i = 0; i < names.Count; i++)
+            {
+                files.Add(FindFileAACS((String)names[i], false));
+            }
+            return files;
+        }
+
+        //  Create SHA-1 hash(20byte) of the file.
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool CreateFileHash(String path, byte[] hash)
+        {
+            byte[]      digest = null;
+
+            try
+            {
+                using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
+                {
+                    digest = System.Security.Cryptography.SHA1.Create().ComputeHash(fs);
+                }
+            }
+            catch (Exception e)
+            {
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
+                base.ThrowMuxErr(MuxStatusCode.ERR_CRITICAL, e.Message, path);
+                return false;
+            }
+            Array.Copy(digest, hash, 20);
+            return true;
+        }
+
+        //  Write the hash of the file, or 20byte 0 if there is no file.
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool WriteFileHash(CAllocationFile allocFile)
+        {
+            byte[]      pbytes = new byte[20];
+
+            if (null != allocFile && false == CreateFileHash(allocFile.FilePath, pbytes))
+            {
+                return false;
+            }
+            return Write(pbytes);
+        }
+
+        //  Write Manifest_Hash(AACS/mcmf.xml)
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool WriteManifestHash()
+        {
+            return WriteFileHash(FindFileAACS("mcmf.xml", false));
+        }
+
+        //  Write BD_J_Root_Cert_Hash(CERTIFICATE/app.discroot.crt)
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool WriteBDJRootCertHash()
+        {
+            return WriteFileHash(FindFileCert("app.discroot.crt", false));
         }
 
         //  reset alloc file size

@@ -6,18 +6,6 @@ namespace FileAllocator.Tests
 {
 	public class NewDataSetTests
 	{
-		// examples/Allocate/sample, found by walking up from the test assembly's folder
-		static string SampleDir()
-		{
-			for (string d = AppDomain.CurrentDomain.BaseDirectory; d != null; d = Path.GetDirectoryName(d)) {
-				string p = Path.Combine(d, "examples/Allocate/sample");
-				if (Directory.Exists(p)) {
-					return p;
-				}
-			}
-			throw new DirectoryNotFoundException("examples/Allocate/sample");
-		}
-
 		static NewDataSet Load(string xml)
 		{
 			string path = Path.GetTempFileName();
@@ -41,7 +29,7 @@ namespace FileAllocator.Tests
 		[Fact]
 		public void SampleGivesVolumeTreeAndOrder()
 		{
-			string dir = SampleDir();
+			string dir = AllocatorRun.SampleDir();
 			NewDataSet ds = new NewDataSet();
 			ds.ReadXml(Path.Combine(dir, "FSDescriptor.xml"));
 

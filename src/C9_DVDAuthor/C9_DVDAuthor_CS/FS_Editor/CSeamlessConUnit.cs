@@ -321,6 +321,29 @@ namespace FileAllocator
             pData.m_pToList.Add(nCurID);
         }
 
+        private int FileNameToID(string pName)
+        {
+            int i;
+            CAllocationFile pFile = null;
+            ArrayList pArray = m_pAlloc.GetPhysicalFileList();
+
+            if ((pName == null) || (pArray == null))
+            {
+                return -1;
+            }
+
+            for (i = 0; i < pArray.Count; i++)
+            {
+                pFile = pArray[i] as CAllocationFile;
+                if (string.Compare(pFile.FileName, pName, true) == 0)
+                {
+                    return (int)pFile.FileId;
+                }
+            }
+
+            return -1;
+        }
+
         private CSeamlessConData FindPrevItem(uint nID)
         {
             int i;

@@ -159,6 +159,143 @@ namespace FileAllocator
             return true;
         }
 
+        public bool CreateEmptyFiles()
+        {
+            if (!CreateEmptyFiles((byte)0))
+            {
+                return false;
+            }
+
+            if (m_layerBreakFileID != 0)
+            {
+                return CreateEmptyFiles((byte)1);
+            }
+
+            return true;
+        }
+
+        private bool CreateEmptyFiles(byte layer)
+        {
+            uint size = CalcFileSize(layer);
+            CAllocationFile pFile = m_allocator.FindFile((layer == 0) ? m_FileID_0 : m_FileID_1);
+            CAllocationFile pBack = m_allocator.FindFile((layer == 0) ? m_FileID_0_back : m_FileID_1_back);
+
+            if ((pFile != null) && !CreateEmptyFile(pFile.FilePath, size))
+            {
+                return false;
+            }
+            if ((pBack != null) && !CreateEmptyFile(pBack.FilePath, size))
+            {
+                return false;
+            }
+
+            ResetFileSize(layer);
+            return true;
+        }
+
+        // ContentHash00<layer>.tbl: Starting_HU_Num, Clip_Num, HU_Offset_in_Clip for each clip,
+        // then the least significant 8 bytes of the SHA-1 of each hash unit.
+        private bool WriteFile(byte layer)
+        {
+            CAllocationFile pTarget = m_allocator.FindFile((layer == 0) ? m_FileID_0 : m_FileID_1);
+            CAllocationFile pClip = null;
+            CContentHashItem pItem = null;
+            byte[] pBuffer = new byte[196608];
+            byte[] pEntry = new byte[12];
+            byte[] pHash = null;
+            SHA1 pSha = SHA1.Create();
+            string path = null;
+
+            if (pTarget == null)
+            {
+                return true;
+            }
+
+            path = pTarget.FilePath;
+            try
+            {
+                using (FileStream pStream = new FileStream(pTarget.FilePath, FileMode.OpenOrCreate, FileAccess.Write))
+                {
+                    foreach (object pObj in m_items)
+                    {
+                        pItem = pObj as CContentHashItem;
+                        if ((pItem.LayerNo != layer) || (pItem.HUCount == 0))
+                        {
+                            continue;
+                        }
+                        SetUInt32(pEntry, 0, pItem.StartHUNo);
+                        SetUInt32(pEntry, 4, pItem.ClipNo);
+                        SetUInt32(pEntry, 8, pItem.HUOffset);
+                        pStream.Write(pEntry, 0, 12);
+                    }
+
+                    foreach (object pObj in m_items)
+                    {
+                        pItem = pObj as CContentHashItem;
+                        if ((pItem.LayerNo != layer) || (pItem.HUCount == 0))
+                        {
+                            continue;
+                        }
+                        pClip = m_allocator.FindFile(pItem.FileID);
+                        path = pClip.FilePath;
+                        using (FileStream pClipStream = new FileStream(path, FileMode.Open, FileAccess.Read))
+                        {
+                            pClipStream.Seek((long)pItem.HUOffset * 196608L, SeekOrigin.Begin);
+                            for (uint hu = 0; hu < pItem.HUCount; hu++)
+                            {
+                                if (pClipStream.Read(pBuffer, 0, pBuffer.Length) != pBuffer.Length)
+                                {
+                                    throw new IOException("The clip is shorter than its hash units.");
+                                }
+                                pHash = pSha.ComputeHash(pBuffer);
+                                pStream.Write(pHash, 12, 8);
+                            }
+                        }
+                    }
+                }
+            }
+            catch (System.Exception e)
+            {
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
+                ThrowMuxErr((MuxStatusCode)2002, e.Message, -1.0f, path);
+                return false;
+            }
+
+            return true;
+        }
+
+        private bool CopyToBackup(int layer)
+        {
+            CAllocationFile pFile = m_allocator.FindFile((layer == 0) ? m_FileID_0 : m_FileID_1);
+            CAllocationFile pBack = m_allocator.FindFile((layer == 0) ? m_FileID_0_back : m_FileID_1_back);
+
+            if ((pFile == null) || (pBack == null))
+            {
+                return true;
+            }
+
+            try
+            {
+                System.IO.File.Copy(pFile.FilePath, pBack.FilePath, true);
+            }
+            catch (System.Exception e)
+            {
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
+                ThrowMuxErr((MuxStatusCode)2002, e.Message, -1.0f, pBack.FilePath);
+                return false;
+            }
+
+            return true;
+        }
+
+        private static void SetUInt32(byte[] dst, int pos, uint val)
+        {
+            dst[pos] = (byte)(val >> 24);
+            dst[pos + 1] = (byte)(val >> 16);
+            dst[pos + 2] = (byte)(val >> 8);
+            dst[pos + 3] = (byte)val;
+        }
+
         public UInt32 GetHashValueOffset(byte layer)
         {
             UInt32 offset;

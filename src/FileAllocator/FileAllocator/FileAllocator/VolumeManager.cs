@@ -135,7 +135,7 @@ namespace FileAllocator
 			for(nIdx=0;  nIdx<pParent.NumOfFilesAndDirectories; nIdx++)
 			{
 				pChild = pParent.GetDirectoryOrFile((int)nIdx);
-				if(pChild.FileType == (byte)BASE_FILE_TYPE.FILE)
+				if(pChild.FileType == (byte)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_FILE)
 				{
 					nDescLength += GetFIDLength(pChild.FileName);
 					nSectors++;
@@ -175,7 +175,7 @@ namespace FileAllocator
 			for(nLoop=0; nLoop<pParent.NumOfFilesAndDirectories; nLoop++)
 			{
 				pBase = pParent.GetDirectoryOrFile(nLoop);
-				if(pBase.FileType == (byte)BASE_FILE_TYPE.DIRECTORY)
+				if(pBase.FileType == (byte)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY)
 				{
 					nDescLength += GetFIDLength(pBase.FileName);
 					if(CalcMetaDataSectors(ref nSectors, pBase as CAllocationDirectory) == false)
@@ -214,7 +214,7 @@ namespace FileAllocator
 			for(nLoop=0; nLoop<pParent.NumOfFilesAndDirectories; nLoop++)
 			{
 				pChild = pParent.GetDirectoryOrFile(nLoop);
-				if(pChild.FileType == (byte)BASE_FILE_TYPE.FILE)
+				if(pChild.FileType == (byte)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_FILE)
 				{
 					nHLength = 0;
 					pFile = pChild as CAllocationFile;
@@ -244,7 +244,7 @@ namespace FileAllocator
 			for(nLoop=0; nLoop<pParent.NumOfFilesAndDirectories; nLoop++)
 			{
 				pBase = pParent.GetDirectoryOrFile(nLoop);
-				if(pBase.FileType == (byte)BASE_FILE_TYPE.DIRECTORY)
+				if(pBase.FileType == (byte)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY)
 				{
 					nDescLength += GetFIDLength(pBase.FileName);
 					if(CalcMetaDataSectorsAED(ref nSectors, pBase as CAllocationDirectory) == false)
@@ -265,6 +265,22 @@ namespace FileAllocator
 			}
 			nSectors+=nHSectors;
 			return true;
+		}
+		public uint CalcMetaDataSectors()
+		{
+			uint nSectors = 0;
+			if(CalcMetaDataSectors(ref nSectors, m_pLogicalRoot) == false){ return 0;}
+			m_nMetadataFile = AdjustEccBlock(nSectors,false);
+			m_nMetadataMirrorFile = m_nMetadataFile;
+			return m_nMetadataFile;
+		}
+		public uint CalcMetaDataSectorsAED()
+		{
+			uint nSectors = 0;
+			if(CalcMetaDataSectorsAED(ref nSectors, m_pLogicalRoot) == false){ return 0;}
+			m_nMetadataFile = AdjustEccBlock(nSectors,false);
+			m_nMetadataMirrorFile = m_nMetadataFile;
+			return m_nMetadataFile;
 		}
 		public uint CalcUIDMappingDataSectors()
 		{
@@ -312,7 +328,7 @@ namespace FileAllocator
 				if(pFileDir.FileName==null) return null;
 				pFilePath=pFilePath.Insert(0,pFileDir.FileName);
 				pFilePath=pFilePath.Insert(0,"\\");
-				if(pFileDir.FileType==(byte)BASE_FILE_TYPE.DIRECTORY)
+				if(pFileDir.FileType==(byte)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY)
 				{
 					pFileDir=((CAllocationDirectory)pFileDir).ParentDir;
 				}
@@ -368,7 +384,7 @@ namespace FileAllocator
 				pChild=pParent.GetDirectoryOrFile(i);
 				if(pChild != null)
 				{
-					if(pChild.FileType==(byte)BASE_FILE_TYPE.FILE)
+					if(pChild.FileType==(byte)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_FILE)
 						IDs.Add(Convert.ToString(pChild.FileId));
 					else
 						GetLogicalFileIDs(IDs,pChild as CAllocationDirectory);
@@ -538,7 +554,7 @@ namespace FileAllocator
 			{
 				base_file=parent.GetDirectoryOrFile(rec);
 				if(ret<base_file.FileId) ret=base_file.FileId;
-				if(base_file.FileType==(byte)BASE_FILE_TYPE.DIRECTORY)
+				if(base_file.FileType==(byte)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY)
 				{
 					uint tmp=GetMaxFileID(base_file as CAllocationDirectory);
 					if(ret<tmp) ret=tmp;
@@ -559,7 +575,7 @@ namespace FileAllocator
 			for(rec=0; rec<num; rec++)
 			{
 				base_file=parent.GetDirectoryOrFile(rec);
-				if(base_file.FileType==(byte)BASE_FILE_TYPE.DIRECTORY)
+				if(base_file.FileType==(byte)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY)
 				{
 					work=base_file as CAllocationDirectory;
 					if(work.AACSDirectory==true && work.BackUpDirectory==bBack)
@@ -586,7 +602,7 @@ namespace FileAllocator
 			for(rec=0; rec<num; rec++)
 			{
 				base_file=parent.GetDirectoryOrFile(rec);
-				if(base_file.FileType==(byte)BASE_FILE_TYPE.DIRECTORY)
+				if(base_file.FileType==(byte)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY)
 				{
 					work=base_file as CAllocationDirectory;
 					ret=GetAACSFirstFile(work,bBack);

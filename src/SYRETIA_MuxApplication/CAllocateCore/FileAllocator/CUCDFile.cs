@@ -20,6 +20,10 @@ namespace FileAllocator
 
 		private ArrayList m_exts		= new ArrayList();
 
+		public CUCDFile(ErrorDelegate pED, WarningDelegate pWD) : base(pED, pWD)
+		{
+		}
+
 		[return: MarshalAs(UnmanagedType.U1)]
 		public virtual bool CreateFile()
 		{
@@ -47,7 +51,7 @@ namespace FileAllocator
 			m_exts.Clear();
 			if(m_hash != null)
 			{
-				if(m_pError.GetLastError() != (uint)CErrorDetail.FileAllocatorErrorCode.STS_OK)
+				if(m_pError.GetLastError() != (uint)CErrorDetail.FileAllocatorErrorCode.STS_NONE)
 				{
 					m_hash.ResetInitMode();
 				}

@@ -138,6 +138,13 @@ internal class Module
 		return nM2TSCnt;
 	}
 
+	// Whether the file is a CPS Unit Usage file (AACS/CPSUnitxxxxx.cci).
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static bool fn(FileAllocator.CAllocationFile pFile)
+	{
+		return pFile.AACSFile && string.Compare(pFile.FileExt, ".cci", true) == 0;
+	}
+
 	// Change the meaning of it from 23 44 12 to &H23 &H44 &H12.
 	public static void StringSequenceToBytes(string src, byte[] dst, int len)
 	{

@@ -8,7 +8,7 @@ using System.Diagnostics;
 using System.Reflection;
 
 using MuxCommon;
-using DM_HASH;
+using DM_Hash;
 
 namespace FileAllocator
 {
@@ -19,6 +19,14 @@ namespace FileAllocator
     **********************************************************************/
     public partial class CAllocator : CMuxBase
     {
+        public enum AllocType
+        {
+            TYPE_NORMAL     = 1,
+            TYPE_PANORAMA   = 3,
+            TYPE_INTERLEAVE = 4,
+            TYPE_BROWSABLE  = 5,
+        }
+
         private bool           m_bBackUpFileAdjustDone = false;
     
         /*  layer break object  */
@@ -150,7 +158,7 @@ namespace FileAllocator
         /// <summary>
         /// Append a group for allocation
         /// </summary>
-        public Boolean AddPhysicalFileGroup(byte byAllocationType, int nCount, uint[] nFileId)
+        public Boolean AddPhysicalFileGroup(byte byAllocationType, int nCount, int[] nFileId)
         {
             CPhysicalAllocationInfo pGroup = null;
             CAllocationFile p = null;
@@ -170,7 +178,7 @@ namespace FileAllocator
             for (int nNo = 0; nNo < nCount; nNo++)
             {
                 
-                p = m_pVolume.SearchFile(nFileId[nNo]);
+                p = m_pVolume.SearchFile((uint)nFileId[nNo]);
                 if( p != null )
                 {
                     p.GroupType = byAllocationType;
@@ -309,7 +317,7 @@ namespace FileAllocator
             {
                 // Create UDF.xml object
                 exeAsm     = System.Reflection.Assembly.GetExecutingAssembly();
-                schemaPath = string.Format("{0}\\udf_image.xsd", System.IO.Path.GetDirectoryName(exeAsm.Location));
+                schemaPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(exeAsm.Location), "udf_image.xsd");
 
                 xmlDataSet = new udf_image();
                 xmlDataSet.ReadXmlSchema( schemaPath );
@@ -361,7 +369,7 @@ namespace FileAllocator
 
                 if (m_bMirrorSpec == true)
                 {
-                    nMirrorLBN = (uint)m_nMirrorLBN;
+                    nMirrorLBN = (uint)m_nMirrorLBN + 32;
                 }
                 else if (m_bLayerBreakDone == true)
                 {
@@ -439,8 +447,8 @@ namespace FileAllocator
 
 	        // Write out to File System component file.
             pFile.SetError( m_pError );
-            uint nFileSize = m_pVolume.NumOfLayers*12+1;
-            nFileSize += m_pVolume.NumOfLayers*2;
+            uint nFileSize = (uint)(m_pVolume.NumOfLayers*12+1);
+            nFileSize += (uint)(m_pVolume.NumOfLayers*2);
             pFile.SetFileSize( nFileSize );
             pFile.SetDriveType( m_driveType );
             bRtn = pFile.Open(pOutputFile);
@@ -514,7 +522,7 @@ namespace FileAllocator
         {
         	uint nLength = 2;
 
-        	ComFuncs.AddFileAddrMapSize(ref nLength, m_pVolume, m_pVolume.GetLogicalRootDirectory());
+        	Module.GetAllFileLength(ref nLength, m_pVolume, m_pVolume.GetLogicalRootDirectory());
 
         	return nLength;
         }
@@ -653,6 +661,30 @@ namespace FileAllocator
             m_pScUnit = pScUnit;
         }
         /// <summary>
+        /// レイヤーブレーク情報を設定する（PTS指定ならファイルを両レイヤーに分割する）
+        /// </summary>
+        public Boolean SetLayerBreak(Boolean isBreak, Boolean isPts, uint fileId, uint stcId, uint pts, uint permissionScope)
+        {
+            if( isBreak == false )
+            {
+                return true;
+            }
+            if( isPts )
+            {
+                m_pLayerBreak = new CLayerBreak( m_pVolume.SearchFile(fileId), fileId, stcId, pts, m_pED, m_pWD );
+                m_pLayerBreak.SetRange( permissionScope );
+            }
+            else
+            {
+                m_pLayerBreak = new CLayerBreak( m_pED, m_pWD );
+                m_pLayerBreak.LayerBreak_FileId = fileId;
+            }
+            m_pLayerBreak.SetVolumeManager( m_pVolume );
+            m_pLayerBreak.SetDriveType( m_driveType );
+            m_pLayerBreak.SetError( m_pError );
+            return true;
+        }
+        /// <summary>
         /// インターリーブ処理を実行する
         /// </summary>
         public Boolean Interleave()
@@ -721,6 +753,97 @@ namespace FileAllocator
                 uint nLength1 = (m_pLayerBreak!=null)?m_pVolume.GetLayerLength(1):0;
                 ThrowMuxErr( MuxStatusCode.E_FS_LAYER_SIZE_ERR, nLength0.ToString(), nLength1.ToString(), nSpecMaxLayerSize.ToString());
                 return false;
+            }
+            return true;
+        }
+        /// <summary>
+        /// ブラウザブルスライドショーグループが最大ジャンプ距離内に収まっているかをチェックする
+        /// </summary>
+        public Boolean CheckBsSize()
+        {
+            CPhysicalAllocationInfo pGrp = null;
+            CAllocationFile pFile = null;
+            string pErrMsg = null;
+            uint nMax = ( m_driveType == MuxDriveType.BD9 ) ? (uint)(640000/5) : 640000;
+
+            for(int nGrp=0; nGrp < m_pPhysicalGroup.Count; nGrp++ )
+            {
+                pGrp = m_pPhysicalGroup[nGrp] as CPhysicalAllocationInfo;
+                if( pGrp.AllocationType != (byte)AllocType.TYPE_BROWSABLE )
+                {
+                    continue;
+                }
+                uint nTop = uint.MaxValue, nEnd = 0;
+                for(int i=0; i < pGrp.NumOfFiles; i++ )
+                {
+                    pFile = pGrp.GetFile(i);
+                    if( pFile.NumOfExtents > 0 )
+                    {
+                        nTop = Math.Min( nTop, pFile.GetTopLBN() );
+                        nEnd = Math.Max( nEnd, pFile.GetLastLBN() + 1 );
+                    }
+                }
+                if( nEnd > nTop && nEnd - nTop >= nMax )
+                {
+                    pErrMsg = string.Format("The Browsable Slide Show group is too large. size={0} blocks, maximum={1} blocks.", nEnd - nTop, nMax);
+                    m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_ALLOCATE_FAIL, this, pErrMsg);
+                    SetErrorInfo(  MuxStatusCode.E_COMMON_CODE_ERR,   m_pError.GetErrorList()  );
+                    return false;
+                }
+            }
+            return true;
+        }
+        /// <summary>
+        /// Sequence_unit のファイル間のシームレス接続条件（ジャンプ距離、最小エクステントサイズ）をチェックする
+        /// </summary>
+        public Boolean CheckSeamlessCond()
+        {
+            CAllocationFile pPrev = null;
+            CAllocationFile pCur = null;
+            CSeamlessExtentSize pCalc = null;
+            string pErrMsg = null;
+
+            if( m_pScUnit == null )
+            {
+                return true;
+            }
+            for(int i=0; i < m_pScUnit.GetPrevIDCount(); i++ )
+            {
+                pPrev = FindFile( m_pScUnit.GetPrevID(i) );
+                for(int j=0; j < m_pScUnit.GetCurIDCount(i); j++ )
+                {
+                    pCur = FindFile( m_pScUnit.GetCurID(i, j) );
+                    if( pPrev == null || pCur == null
+                        || pPrev.GroupType == (byte)AllocType.TYPE_INTERLEAVE || pPrev.GroupType == (byte)AllocType.TYPE_PANORAMA
+                        || pCur.GroupType == (byte)AllocType.TYPE_INTERLEAVE || pCur.GroupType == (byte)AllocType.TYPE_PANORAMA )
+                    {
+                        continue;   // インターリーブグループはCMultiStoryManagerでチェック済み
+                    }
+                    uint nJump = (uint)Math.Abs( (long)pCur.GetTopLBN() - (long)pPrev.GetLastLBN() );
+                    bool bLayer = m_pScUnit.IsLayerOver( pPrev.FileId, pCur.FileId );
+                    uint nMax = bLayer ? 40000u : 640000u;
+                    if( m_driveType == MuxDriveType.BD9 )
+                    {
+                        nMax /= 5;
+                    }
+                    if( nJump >= nMax )
+                    {
+                        pErrMsg = string.Format("{0} to {1}", pPrev.FileName, pCur.FileName);
+                        m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_SEAMLESS_JUMP_DISTANCE, this, pErrMsg);
+                        SetErrorInfo(  MuxStatusCode.E_COMMON_CODE_ERR,   m_pError.GetErrorList()  );
+                        return false;
+                    }
+                    pCalc = new CSeamlessExtentSize( pPrev.RecRate, nJump, bLayer, m_driveType );
+                    long nMin = pCalc.CalcMinSize();
+                    long nSize = pPrev.GetLastExtentSize( true );
+                    if( nMin <= 0 || nSize < nMin )
+                    {
+                        pErrMsg = ( nMin <= 0 ) ? pCalc.m_errorStr : string.Format("Extent size is too small to meet the requirement of Seamless-Connection. Extent size={0} block, Minimum extent size={1} block, File={2}", nSize / 2048, nMin / 2048, pPrev.FileName);
+                        m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_ALLOCATE_FAIL, this, pErrMsg);
+                        SetErrorInfo(  MuxStatusCode.E_COMMON_CODE_ERR,   m_pError.GetErrorList()  );
+                        return false;
+                    }
+                }
             }
             return true;
         }
@@ -813,9 +936,9 @@ namespace FileAllocator
             ArrayList pList = GetPhysicalFileList();
 
             // 起点終点が逆なら入れ替えてチェック
-            if( ComFuncs.IsReverseOrder( nFromID, nToID, pList ) )
+            if( Module.IsFileIDCompare( nFromID, nToID, pList ) )
             {
-                ComFuncs.Swap( ref nFromID, ref nToID );
+                Module.SwapNumbers( ref nFromID, ref nToID );
             }
 
             for(int i=0; i < pList.Count; i++ )
@@ -1202,6 +1325,7 @@ namespace FileAllocator
 
             if( m_pLayerBreak != null )
             {
+                m_pVolume.NumOfLayers = 2;
                 if( m_bLayerBreakDone == false )
                 {
 	    	        // layer break not found error.
@@ -1240,6 +1364,7 @@ namespace FileAllocator
             else
             {
                 // 1層メディア
+                m_pVolume.NumOfLayers = 1;
                 m_pVolume.Files0 = m_pVolume.AdjustEccBlock( nStartLBN - m_pVolume.GetFileStartLBN(),false ) ;
             }
             m_pVolume.MirrorLayerNo = m_nMirrorLayerNo;
@@ -1317,9 +1442,74 @@ namespace FileAllocator
             }
             m_bLayerBreakDone       = false;
             m_bBackUpFileAdjustDone = false;
+            m_nMirrorLBN            = 0;
 			
 
 			return AllocateAD();
+        }
+        /// <summary>
+        /// ノーマルアロケート処理を行う（順次記録、BS）
+        /// </summary>
+        private Boolean AllocateNormal( CPhysicalAllocationInfo pGrp, ref uint nLBN, ref byte byLayer )
+        {
+            int iNo;
+            CAllocationFile pFile = null;
+            long left;
+            uint len, part;
+
+            for(iNo=0; iNo < pGrp.NumOfFiles; iNo++)
+            {
+                pFile = pGrp.GetFile(iNo);
+                CalcLayerBreakLBN( (int)pFile.FileId, ref nLBN, ref byLayer );
+
+                if( m_bMirrorSpec == true 
+                    && m_nMirrorLBN == 0
+                    && pFile.FileId == m_nMirrorBeforeID )
+                {
+                    // ファイルの先頭のECCブロックから32にする
+                    nLBN = m_pVolume.AdjustEccBlock(nLBN, false);
+                    m_nMirrorLBN = (int)nLBN;
+                    m_nMirrorLayerNo = byLayer;
+                    nLBN += 32;
+                    nLBN += m_pVolume.MetadataMirrorFile;
+                }
+
+                nLBN = m_pVolume.AdjustEccBlock(nLBN, true);
+
+                if( m_pLayerBreak != null
+                    && m_pLayerBreak.LayerOver
+                    && m_pLayerBreak.LayerBreak_FileId == pFile.FileId )
+                {
+                    // PTS指定のレイヤーブレーク: ファイルを両レイヤーに分割する
+                    m_pLayerBreak.MirrorSpec = m_bMirrorSpec;
+                    m_pLayerBreak.SetStartLBN( nLBN );
+                    if( !m_pLayerBreak.DoPtsBreak() )
+                    {
+                        return false;
+                    }
+                    nLBN = m_pLayerBreak.GetLastLBN();
+                    byLayer = 1;
+                    m_bLayerBreakDone = true;
+                }
+                else
+                {
+                    left = pFile.FileSize;
+                    while (left > 0)
+                    {
+                        len = ( 0x3FFF0000 < left ) ? 0x3FFF0000 : (uint)left;
+                        part = len / 2048;
+                        if ((len % 2048) != 0)
+                        {
+                            part++;
+                        }
+                        pFile.AddExtent(byLayer, nLBN, len, part);
+                        nLBN += part;
+                        left -= len;
+                    }
+                }
+                m_pAllocThread.ProgressNoticeFile( byLayer, (uint)(iNo + 1), pGrp.NumOfFiles, pFile.FilePath );
+            }
+            return true;
         }
         /// <summary>
         /// シームレス接続アロケート処理を行う
@@ -1491,6 +1681,45 @@ namespace FileAllocator
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// UDF.xmlファイルに論理ストラクトを出力する
+        /// </summary>
+        private void WriteLogicalStructToUdfXml(udf_image pUdf, 
+                                               udf_image.logical_dir_structRow pLogStruct, 
+                                               CAllocationDirectory pParent)
+        {
+            int nLoop;
+            CBaseFile pChild = null;
+            CAllocationDirectory pChildDir = null;
+            udf_image.directoryRow pDirRow = null;
+            udf_image.file_entryRow pRow = null;
+
+            pDirRow = pUdf.directory.AdddirectoryRow(pParent.FileId, pLogStruct);
+            for (nLoop = 0; nLoop < pParent.NumOfFilesAndDirectories; nLoop++)
+            {
+                pChild = pParent.GetDirectoryOrFile(nLoop);
+                pRow = pUdf.file_entry.Addfile_entryRow(pChild.FileId, pChild.FileName,
+                            pChild.FileType == (byte)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY, false,
+                            pChild.CreationDate, pChild.ModificationDate, pChild.AccessDate, pDirRow);
+                if (!pChild.IsCreationDateValid)     pRow.SetCreation_date_timeNull();
+                if (!pChild.IsModificationDateValid) pRow.SetModification_date_timeNull();
+                if (!pChild.IsAccessDateValid)       pRow.SetAccess_date_timeNull();
+                if (pChild.AttrMask != 0)
+                {
+                    pUdf.File_attributes.AddFile_attributesRow(pChild.AttrMask, pChild.AttrFlags, pRow);
+                }
+            }
+            for (nLoop = 0; nLoop < pParent.NumOfFilesAndDirectories; nLoop++)
+            {
+                // ディレクトリの場合
+                pChildDir = pParent.GetDirectoryOrFile(nLoop) as CAllocationDirectory;
+                if (pChildDir != null)
+                {
+                    this.WriteLogicalStructToUdfXml(pUdf, pLogStruct, pChildDir);
+                }
+            }
         }
 
         /// <summary>

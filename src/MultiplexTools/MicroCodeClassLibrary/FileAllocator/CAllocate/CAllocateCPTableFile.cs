@@ -35,6 +35,16 @@ namespace FileAllocator
         private System.Collections.ArrayList m_exts;
         private CCPGeneral m_general;
         private CCPLocation m_location;
+        private ErrorDelegate m_pED;
+        private WarningDelegate m_pWD;
+
+        public CCPTableFile(ErrorDelegate pED, WarningDelegate pWD) : base(pED, pWD)
+        {
+            m_pED = pED;
+            m_pWD = pWD;
+            m_exts = new ArrayList();
+        }
+
         [return: MarshalAs(UnmanagedType.U1)] 
         public virtual bool CreateFile()
         {
@@ -277,7 +287,7 @@ namespace FileAllocator
                 for(int j = 0; j < m_files.Count; j++)
                 {
                     pFile = m_files[j] as CBaseFile;
-                    if(pFile.FileType == (int)CBaseFile.AllocFileType.ALLOC_FILE_TYPE_DIRECTORY)
+                    if(pFile.FileType == (int)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY)
                         continue;
 
                     if(m_layerBreakFileID == pFile.FileId)
@@ -302,7 +312,7 @@ namespace FileAllocator
                 for(int k = 0; k < m_files.Count; k++)
                 {
                     pFile = m_files[k] as CBaseFile;
-                    if(pFile.FileType == (int)CBaseFile.AllocFileType.ALLOC_FILE_TYPE_DIRECTORY)
+                    if(pFile.FileType == (int)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY)
                         continue;
 
                     if(m_layerBreakFileID == pFile.FileId)
@@ -383,7 +393,7 @@ namespace FileAllocator
         {
             byte nType = 0;
 
-            if(m_driveType == MuxDriveType.MUX_DRIVE)
+            if(m_driveType == MuxDriveType.MUX_DRIVE_TYPE_BD)
             {
                 nType = (byte)(m_layerCount <= 1 ? 0x10 : 0x11);
             }
@@ -399,7 +409,7 @@ namespace FileAllocator
         {
             byte nCapacity = 0x0;
 
-            if(m_driveType == MuxDriveType.MUX_DRIVE)
+            if(m_driveType == MuxDriveType.MUX_DRIVE_TYPE_BD)
             {
                 nCapacity = 0x0;			// Drive disk
             }
@@ -446,6 +456,171 @@ namespace FileAllocator
             return (uint)nNum;
         }
 
+        // Unit_Key_RO.inf読み込み
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool CreateUKInfFileObject()
+        {
+            CAllocationFile file = null;
+            CUKInfFile pUKInf = null;
+
+            if(m_UKInf != null)
+            {
+                return true;
+            }
+
+            file = FindFile("Unit_Key_RO.inf", false);
+            if(file == null)
+            {
+                return false;
+            }
+
+            pUKInf = new CUKInfFile(m_pED, m_pWD);
+            pUKInf.SetError(m_pError);
+            pUKInf.SetPath(file.FilePath);
+            if(pUKInf.ReadInfo() == false)
+            {
+                return false;
+            }
+
+            m_UKInf = pUKInf;
+            return true;
+        }
+
+        private uint GetUKInfOffset()
+        {
+            if(CreateUKInfFileObject() == false)
+            {
+                return 0;
+            }
+
+            return m_UKInf.GetUKOffset();
+        }
+
+        // 各AACSファイルの先頭PSN
+        private uint GetCHTLocation([MarshalAs(UnmanagedType.U1)] bool back)
+        {
+            return GetFilePSN(FindFile(String.Format("ContentHash00{0}.tbl", m_layerNo), back));
+        }
+
+        private uint GetContentCertLocation([MarshalAs(UnmanagedType.U1)] bool back)
+        {
+            return GetFilePSN(FindFile(String.Format("Content00{0}.cer", m_layerNo), back));
+        }
+
+        private uint GetCRLLocation([MarshalAs(UnmanagedType.U1)] bool back)
+        {
+            return GetFilePSN(FindFile("ContentRevocation.lst", back));
+        }
+
+        private uint GetUKInfLocation([MarshalAs(UnmanagedType.U1)] bool back)
+        {
+            return GetFilePSN(FindFile("Unit_Key_RO.inf", back));
+        }
+
+        private uint GetMKB_ROLocation([MarshalAs(UnmanagedType.U1)] bool back)
+        {
+            return GetFilePSN(FindFile("MKB_RO.inf", back));
+        }
+
+        private uint GetMKB_RWLocation([MarshalAs(UnmanagedType.U1)] bool back)
+        {
+            return GetFilePSN(FindFile("MKB_RW.inf", back));
+        }
+
+        private uint GetSegmentKeyLocation([MarshalAs(UnmanagedType.U1)] bool back)
+        {
+            return GetFilePSN(FindFile("Segment_Key.inf", back));
+        }
+
+        private uint GetSKBLocation([MarshalAs(UnmanagedType.U1)] bool back, int no)
+        {
+            return GetFilePSN(FindFile(String.Format("SKB{0}.inf", no), back));
+        }
+
+        // 予約長（割り当てセクタ数）
+        private uint GetReservedLength(CAllocationFile pFile)
+        {
+            return (pFile != null) ? pFile.ExtentSector : 0;
+        }
+
+        private uint GetCRLReservedLength()
+        {
+            return GetReservedLength(FindFile("ContentRevocation.lst", false));
+        }
+
+        private uint GetMKB_ROReservedLength()
+        {
+            return GetReservedLength(FindFile("MKB_RO.inf", false));
+        }
+
+        private uint GetMKB_RWReservedLength()
+        {
+            return GetReservedLength(FindFile("MKB_RW.inf", false));
+        }
+
+        private uint GetSKBReserveLength(int no)
+        {
+            return GetReservedLength(FindFile(String.Format("SKB{0}.inf", no), false));
+        }
+
+        // SKB数（Segment Keyファイルの先頭）
+        private uint GetSKBNum()
+        {
+            CAllocationFile file = FindFile("Segment_Key.inf", false);
+            CSegmentKeyFile pSKF = null;
+
+            if(file == null)
+            {
+                return 0;
+            }
+
+            pSKF = new CSegmentKeyFile(m_pED, m_pWD);
+            pSKF.SetError(m_pError);
+            pSKF.SetPath(file.FilePath);
+            if(pSKF.ReadInfo() == false)
+            {
+                return 0;
+            }
+
+            return pSKF.NumOfSKB;
+        }
+
+        // SKBファイル存在チェック
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool CheckSKBInfFile()
+        {
+            string name;
+
+            for(int i = 1; i <= m_location.Num_of_SKB; i++)
+            {
+                name = String.Format("SKB{0}.inf", i);
+                if(FindFile(name, false) == null)
+                {
+                    m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_ALLOCATE_FAIL, this, String.Format("{0} is not found.", name));
+                    SetErrorInfo(MuxStatusCode.STS_ALLOCATE_FAIL, m_pError.GetErrorList(), -1f, m_path);
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
+        // レイヤ最終クリップセクタのLSN
+        private void SetLastSectorOfLayer()
+        {
+            CCPExtentItem pExt = null;
+
+            m_lastLSNOfLayer = 0;
+            for(int i = 0; i < m_exts.Count; i++)
+            {
+                pExt = m_exts[i] as CCPExtentItem;
+                if(String.Compare(pExt.file.FileExt, ".m2ts", true) == 0 && pExt.LSN + pExt.BlockCount - 1 > m_lastLSNOfLayer)
+                {
+                    m_lastLSNOfLayer = pExt.LSN + pExt.BlockCount - 1;
+                }
+            }
+        }
+
         private uint GetContentCertOffset()
         {
             uint nOffset = 0;
@@ -468,7 +643,7 @@ namespace FileAllocator
             {
                 f = m_files[i] as CBaseFile;
 
-                if(f.FileType != (int)CBaseFile.AllocFileType.ALLOC_FILE_TYPE_FILE)
+                if(f.FileType != (int)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_FILE)
                        continue;
                 if(String.Compare(f.FileName, name, true) != 0)
                        continue;
@@ -556,7 +731,7 @@ namespace FileAllocator
         {
             int nSize;
 
-            if(m_driveType != MuxDriveType.MUX_DRIVE)
+            if(m_driveType != MuxDriveType.MUX_DRIVE_TYPE_BD)
             {
                 nSize = 0x100000;
             }
@@ -602,7 +777,7 @@ namespace FileAllocator
             buf[8] = m_general.CP_mode;
 			
             // Unique ID
-            Module.fm(m_uniqueID, uid, m_uniqueID.Length);
+            Module.StringSequenceToBytes(m_uniqueID, uid, m_uniqueID.Length);
             for(i = 0; i < uid.Length; i++)
             {
                 buf[i + 9] = uid[i];

@@ -92,5 +92,18 @@ namespace FileAllocator
 
             return cpsUnitNo;
         }
+
+        // クリップ番号（"00001.m2ts"→1）
+        public static uint ClipName2No(string name)
+        {
+            uint clipNo = 0;
+
+            if(name.Length >= 10)
+            {
+                clipNo = Convert.ToUInt32(name.Substring(0, 5));
+            }
+
+            return clipNo;
+        }
     }
 }
