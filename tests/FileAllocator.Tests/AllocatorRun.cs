@@ -72,7 +72,9 @@ namespace FileAllocator.Tests
 		}
 
 		/// <summary>Writes an IMF file: a 10-byte header, then the big-endian bit fields (value, width pairs; records padded by the caller).</summary>
-		public void Imf(string relPath, params ulong[] fieldsAndWidths)
+		public void Imf(string relPath, params ulong[] fieldsAndWidths) { WriteImf(PathOf(relPath), fieldsAndWidths); }
+
+		public static void WriteImf(string path, params ulong[] fieldsAndWidths)
 		{
 			int bits = 0;
 			for (int i = 1; i < fieldsAndWidths.Length; i += 2) bits += (int)fieldsAndWidths[i];
@@ -81,7 +83,6 @@ namespace FileAllocator.Tests
 			for (int i = 0; i < fieldsAndWidths.Length; i += 2)
 				for (int b = (int)fieldsAndWidths[i + 1] - 1; b >= 0; b--, pos++)
 					if (((fieldsAndWidths[i] >> b) & 1) != 0) buf[pos / 8] |= (byte)(0x80 >> (pos % 8));
-			string path = PathOf(relPath);
 			Directory.CreateDirectory(Path.GetDirectoryName(path));
 			File.WriteAllBytes(path, buf);
 		}

@@ -51,41 +51,19 @@ namespace FileAllocator.Tests
 			Assert.StartsWith("An exception occurred. --- ", error.GetLastErrorDescription());
 		}
 
-		// big-endian bit writer for the IMF record layouts
-		private static byte[] Bits(int size, params ulong[] fieldsAndWidths)
+		private void WriteImf(string name, params ulong[] fieldsAndWidths)
 		{
-			byte[] buf = new byte[size];
-			int pos = 0;
-			for (int i = 0; i < fieldsAndWidths.Length; i += 2)
-			{
-				for (int b = (int)fieldsAndWidths[i + 1] - 1; b >= 0; b--, pos++)
-				{
-					if (((fieldsAndWidths[i] >> b) & 1) != 0)
-						buf[pos / 8] |= (byte)(0x80 >> (pos % 8));
-				}
-			}
-			return buf;
-		}
-
-		private void WriteImf(string name, params byte[][] parts)
-		{
-			string path = Path.Combine(m_dir, name);
-			Directory.CreateDirectory(Path.GetDirectoryName(path));
-			using (FileStream fs = File.Create(path))
-			{
-				fs.Write(new byte[10], 0, 10);
-				foreach (byte[] part in parts) fs.Write(part, 0, part.Length);
-			}
+			AllocatorRun.WriteImf(Path.Combine(m_dir, name), fieldsAndWidths);
 		}
 
 		[Fact]
 		public void ImfReadersReadTheIntermediateFiles()
 		{
-			WriteImf("m2ts.ifo", Bits(9, 6000000, 32, 1, 8, 1234, 32));
-			WriteImf("SSQ0/sequence.ifo", Bits(26, 0x1001, 16, 5, 32, 900000, 33, 0, 9, 2700000, 33, 0, 9, 900000, 33, 2700000, 33));
+			WriteImf("m2ts.ifo", 6000000, 32, 1, 8, 1234, 32);
+			WriteImf("SSQ0/sequence.ifo", 0x1001, 16, 5, 32, 900000, 33, 0, 9, 2700000, 33, 0, 9, 900000, 33, 2700000, 33, 0, 10);
 			WriteImf("SSQ0/CPI/cpi_1011.dat",
-				Bits(17, 1, 8, 1800000, 33, 100, 24, 0, 32, 99, 32, 1, 1),
-				Bits(17, 1, 8, 3600000, 33, 100, 24, 100, 32, 199, 32, 0, 1));
+				1, 8, 1800000, 33, 100, 24, 0, 32, 99, 32, 1, 1, 0, 6,
+				1, 8, 3600000, 33, 100, 24, 100, 32, 199, 32, 0, 1, 0, 6);
 			File.WriteAllText(Path.Combine(m_dir, "SSQ0/CPI/cpi.list"), "4113 27 cpi_1011.dat\n\n0x1100 0x80 cpi_1100.dat\n");
 
 			IMFData_MSTSInfo info = new IMFData_MSTSInfo();

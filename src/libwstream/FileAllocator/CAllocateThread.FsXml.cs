@@ -362,10 +362,10 @@ namespace FileAllocator
 			if (pLayerBreak != null) {
 				pCht.SetLayerBreakFile(pLayerBreak.LayerBreak_FileId, pLayerBreak.LayerOver);
 			}
-			pCht.FileID_0 = FindAACSFile(m_pAllocator.VolumeManager.GetLogicalRootDirectory(), "ContentHash000.tbl", false);
-			pCht.FileID_0_back = FindAACSFile(m_pAllocator.VolumeManager.GetLogicalRootDirectory(), "ContentHash000.tbl", true);
-			pCht.FileID_1 = FindAACSFile(m_pAllocator.VolumeManager.GetLogicalRootDirectory(), "ContentHash001.tbl", false);
-			pCht.FileID_1_back = FindAACSFile(m_pAllocator.VolumeManager.GetLogicalRootDirectory(), "ContentHash001.tbl", true);
+			pCht.FileID_0 = FindAACSFile("ContentHash000.tbl", false);
+			pCht.FileID_0_back = FindAACSFile("ContentHash000.tbl", true);
+			pCht.FileID_1 = FindAACSFile("ContentHash001.tbl", false);
+			pCht.FileID_1_back = FindAACSFile("ContentHash001.tbl", true);
 
 			try
 			{
@@ -382,21 +382,14 @@ namespace FileAllocator
 		//------------------------------------------------------------------
 		//AACSディレクトリ（bBack: DUPLICATE）にある指定名のファイルのIDを返す（無ければ0）
 		//------------------------------------------------------------------
-		private uint FindAACSFile(CAllocationDirectory pParent, string pName, bool bBack)
+		private uint FindAACSFile(string pName, bool bBack)
 		{
-			CAllocationFile					pFile = null;
-			uint							nID = 0;
-			int								i;
-
-			for( i = 0; i < pParent.NumOfFilesAndDirectories && nID == 0; i++ ){
-				pFile = pParent.GetDirectoryOrFile(i) as CAllocationFile;
-				if (pFile == null) {
-					nID = FindAACSFile(pParent.GetDirectoryOrFile(i) as CAllocationDirectory, pName, bBack);
-				} else if (pFile.AACSFile && pFile.BackUpFile == bBack && string.Compare(pFile.FileName, pName, true) == 0) {
-					nID = pFile.FileId;
+			foreach (CAllocationFile pFile in m_pAllocator.GetPhysicalFileList()) {
+				if (pFile.AACSFile && pFile.BackUpFile == bBack && string.Compare(pFile.FileName, pName, true) == 0) {
+					return pFile.FileId;
 				}
 			}
-			return nID;
+			return 0;
 		}
 
 

@@ -177,8 +177,8 @@ namespace FileAllocator
         private bool CreateEmptyFiles(byte layer)
         {
             uint size = CalcFileSize(layer);
-            CAllocationFile pFile = m_allocator.FindFile((layer == 0) ? m_FileID_0 : m_FileID_1);
-            CAllocationFile pBack = m_allocator.FindFile((layer == 0) ? m_FileID_0_back : m_FileID_1_back);
+            CAllocationFile pFile = GetTableFile(layer, false);
+            CAllocationFile pBack = GetTableFile(layer, true);
 
             if ((pFile != null) && !CreateEmptyFile(pFile.FilePath, size))
             {
@@ -197,7 +197,7 @@ namespace FileAllocator
         // then the least significant 8 bytes of the SHA-1 of each hash unit.
         private bool WriteFile(byte layer)
         {
-            CAllocationFile pTarget = m_allocator.FindFile((layer == 0) ? m_FileID_0 : m_FileID_1);
+            CAllocationFile pTarget = GetTableFile(layer, false);
             CAllocationFile pClip = null;
             CContentHashItem pItem = null;
             byte[] pBuffer = new byte[196608];
@@ -266,8 +266,8 @@ namespace FileAllocator
 
         private bool CopyToBackup(int layer)
         {
-            CAllocationFile pFile = m_allocator.FindFile((layer == 0) ? m_FileID_0 : m_FileID_1);
-            CAllocationFile pBack = m_allocator.FindFile((layer == 0) ? m_FileID_0_back : m_FileID_1_back);
+            CAllocationFile pFile = GetTableFile(layer, false);
+            CAllocationFile pBack = GetTableFile(layer, true);
 
             if ((pFile == null) || (pBack == null))
             {
@@ -286,6 +286,16 @@ namespace FileAllocator
             }
 
             return true;
+        }
+
+        // ContentHash00<layer>.tbl (back: the AACS/DUPLICATE copy)
+        private CAllocationFile GetTableFile(int layer, bool back)
+        {
+            if (layer == 0)
+            {
+                return m_allocator.FindFile(back ? m_FileID_0_back : m_FileID_0);
+            }
+            return m_allocator.FindFile(back ? m_FileID_1_back : m_FileID_1);
         }
 
         private static void SetUInt32(byte[] dst, int pos, uint val)

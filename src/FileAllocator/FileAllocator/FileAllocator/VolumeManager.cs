@@ -269,15 +269,15 @@ namespace FileAllocator
 		public uint CalcMetaDataSectors()
 		{
 			uint nSectors = 0;
-			if(CalcMetaDataSectors(ref nSectors, m_pLogicalRoot) == false){ return 0;}
-			m_nMetadataFile = AdjustEccBlock(nSectors,false);
-			m_nMetadataMirrorFile = m_nMetadataFile;
-			return m_nMetadataFile;
+			return CalcMetaDataSectors(ref nSectors, m_pLogicalRoot) ? SetMetaDataSectors(nSectors) : 0;
 		}
 		public uint CalcMetaDataSectorsAED()
 		{
 			uint nSectors = 0;
-			if(CalcMetaDataSectorsAED(ref nSectors, m_pLogicalRoot) == false){ return 0;}
+			return CalcMetaDataSectorsAED(ref nSectors, m_pLogicalRoot) ? SetMetaDataSectors(nSectors) : 0;
+		}
+		private uint SetMetaDataSectors(uint nSectors)
+		{
 			m_nMetadataFile = AdjustEccBlock(nSectors,false);
 			m_nMetadataMirrorFile = m_nMetadataFile;
 			return m_nMetadataFile;
