@@ -23,16 +23,6 @@ namespace DM_Hash
 
 		public int init(int mode, string digestPath, ref byte[] digest)
 		{
-			if (mode != 1)
-			{
-				m_error = string.Format("Unsupported hash mode {0}.", mode);
-				return -1;
-			}
-			if (digest == null || digest.Length < 20)
-			{
-				m_error = "The digest buffer is smaller than 20 bytes.";
-				return -1;
-			}
 			m_mode = mode;
 			m_digestPath = digestPath;
 			m_digest = digest;
@@ -42,11 +32,6 @@ namespace DM_Hash
 
 		public int open(string path, int mode)
 		{
-			if (m_algorithm == null)
-			{
-				m_error = "init has not been called.";
-				return -1;
-			}
 			try
 			{
 				m_stream = new FileStream(path, (mode == 1) ? FileMode.Create : FileMode.OpenOrCreate, FileAccess.Write);
@@ -61,11 +46,6 @@ namespace DM_Hash
 
 		public int write(ref byte[] data, uint length)
 		{
-			if (m_stream == null)
-			{
-				m_error = "The file is not open.";
-				return -1;
-			}
 			try
 			{
 				m_stream.Write(data, 0, (int)length);

@@ -15,9 +15,15 @@ namespace FileAllocator.Tests
 			File.WriteAllBytes(run.PathOf(relPath), data);
 		}
 
-		// a clip of two hash units and a tail in CPS unit 1, and an AACS folder with its DUPLICATE copy
-		static string Disc(AllocatorRun run, byte ukUnits, bool cci)
+		// a clip of two hash units and a tail in CPS unit 1 (shortClip: then a clip shorter than a hash unit), and an AACS folder with its DUPLICATE copy
+		static string Disc(AllocatorRun run, byte ukUnits, bool cci, bool shortClip = false)
 		{
+			string clip2 = "";
+			if (shortClip) {
+				Write(run, "src/00002.m2ts", new byte[6144]);
+				run.Imf("src/IMF2/m2ts.ifo", 48000000, 32, 1, 8, 32, 32);
+				clip2 = "<File_entry File_ID=\"11\" File_name=\"00002.m2ts\" Sourcepath=\"src/00002.m2ts\" IMF_folder=\"src/IMF2\" />";
+			}
 			byte[] clip = new byte[2 * HU + 6144];
 			clip[HU] = 1;
 			Write(run, "src/00001.m2ts", clip);
@@ -49,8 +55,8 @@ namespace FileAllocator.Tests
 			return AllocatorRun.Descriptor(
 				"<directory File_ID=\"0\"><File_entry File_ID=\"1\" File_name=\"BDMV\" is_dir=\"true\" /><File_entry File_ID=\"2\" File_name=\"AACS\" is_dir=\"true\" /></directory>" +
 				"<directory File_ID=\"1\"><File_entry File_ID=\"3\" File_name=\"STREAM\" is_dir=\"true\" /></directory>" +
-				"<directory File_ID=\"3\"><File_entry File_ID=\"10\" File_name=\"00001.m2ts\" Sourcepath=\"src/00001.m2ts\" IMF_folder=\"src/IMF\" /></directory>" + aacs,
-				"<Sequence_unit>" + ids + "<Sequence_File_ID>10</Sequence_File_ID></Sequence_unit>",
+				"<directory File_ID=\"3\"><File_entry File_ID=\"10\" File_name=\"00001.m2ts\" Sourcepath=\"src/00001.m2ts\" IMF_folder=\"src/IMF\" />" + clip2 + "</directory>" + aacs,
+				"<Sequence_unit>" + ids + "<Sequence_File_ID>10</Sequence_File_ID>" + (shortClip ? "<Sequence_File_ID>11</Sequence_File_ID>" : "") + "</Sequence_unit>",
 				"<CP_Info CP_Mode=\"0\" Version=\"0100\" Unique_ID=\"00112233445566778899AABBCCDDEEFF\" CP_Table=\"out/CPTable.bin\"><CPS_File FileID=\"10\" CPS_Unit_No=\"1\" /></CP_Info>")
 				.Replace("IMAGE=", "UCD=\"out/UCD.bin\" IMAGE=");
 		}
@@ -87,6 +93,18 @@ namespace FileAllocator.Tests
 				Assert.Equal(sha.ComputeHash(File.ReadAllBytes(run.PathOf("src/AACS/CPSUnit00001.cci"))), cer.Skip(68).Take(20));
 				Assert.Equal(68 + 20 + 8 + 40, cer.Length);
 				Assert.Equal(cer.Length.ToString(), Extent(run, 21, "extent_length"));
+			}
+		}
+
+		[Fact]
+		public void TheHashTableKeepsOnlyWhatIsWrittenWhenAClipHasNoHashUnit()
+		{
+			using (AllocatorRun run = new AllocatorRun())
+			{
+				Assert.Equal(0, run.Run(Disc(run, 1, true, true)));
+				Assert.Equal(12 + 2 * 8, File.ReadAllBytes(run.PathOf("src/AACS/ContentHash000.tbl")).Length);
+				Assert.Equal(12 + 2 * 8, File.ReadAllBytes(run.PathOf("src/AACS/DUPLICATE/ContentHash000.tbl")).Length);
+				Assert.Equal("28", Extent(run, 24, "extent_length"));
 			}
 		}
 

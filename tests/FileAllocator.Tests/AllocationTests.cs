@@ -114,9 +114,21 @@ namespace FileAllocator.Tests
 			}
 			using (AllocatorRun run = new AllocatorRun())
 			{
-				Assert.Equal(2, run.Run(AllocatorRun.Descriptor(Root(Entry(run, 1, 300000), Entry(run, 2, 100000)), Unit("Sequence_unit", 1, 2),
-					"<Layer_break break_before_File_ID=\"2\" /><Layer_Info Layer_max_size=\"10\" />")));
+				Fails(run, AllocatorRun.Descriptor(Root(Entry(run, 1, 300000), Entry(run, 2, 100000)), Unit("Sequence_unit", 1, 2),
+					"<Layer_break break_before_File_ID=\"2\" /><Layer_Info Layer_max_size=\"10\" />"), CErrorDetail.FileAllocatorErrorCode.STS_LAYER_SIZE_ERR, "layer size");
 				Assert.Equal(MuxStatusCode.E_FS_LAYER_SIZE_ERR, run.Errors.Last().Key);
+			}
+		}
+
+		[Fact]
+		public void AMirrorOnLayer1CountsInLayer1sLength()
+		{
+			using (AllocatorRun run = new AllocatorRun())
+			{
+				// layer 0: 2400 sectors; layer 1: 32, the mirror (64), 2048 and 288: 2432
+				Fails(run, AllocatorRun.Descriptor(Root(Entry(run, 1, 2016 * 2048), Entry(run, 2, 32 * 2048), Entry(run, 3, 2048 * 2048)), Unit("Sequence_unit", 1, 2, 3),
+					"<Layer_break break_before_File_ID=\"2\" /><Metadata_mirror mirror_before_File_ID=\"3\" />"), CErrorDetail.FileAllocatorErrorCode.STS_LAYER_SIZE_ERR, "layer size");
+				Assert.Equal(MuxStatusCode.E_FS_LAYER1_SIZE_ERR, run.Errors.Last().Key);
 			}
 		}
 
@@ -204,13 +216,27 @@ namespace FileAllocator.Tests
 				XmlDocument udf = run.Udf();
 				uint mirror = Val(udf, "//metadata_mirror_extent/LBN");
 				Assert.Equal(mirror + Val(udf, "//metadata_mirror_extent/extent_length"), (uint)Ext(udf, 2)[0]);
-				Assert.True(Val(udf, "//metadata_mirror/file_entry_LBN") >= 96 + 32);
+				Assert.Equal(96u + 32 + 32, mirror);
 			}
 			using (AllocatorRun run = new AllocatorRun())
 			{
 				Fails(run, AllocatorRun.Descriptor(Root(Entry(run, 1, 100), Entry(run, 2, 100)), Unit("Interleaved_unit", 1, 2),
 					"<Metadata_mirror mirror_before_File_ID=\"2\" />"), CErrorDetail.FileAllocatorErrorCode.STS_FS_XML_ANALYZE_FAIL, "Metadata Mirror cannot be allocated in the Interleave group.");
 			}
+		}
+
+		[Fact]
+		public void NamingTheMirrorOnOneLayerOnlyMovesIt()
+		{
+			uint[] sectors = new uint[2];
+			for (int i = 0; i < 2; i++)
+			using (AllocatorRun run = new AllocatorRun())
+			{
+				Assert.Equal(0, run.Run(AllocatorRun.Descriptor(Root(Entry(run, 1, 32 * 2048), Entry(run, 2, 100)), Unit("Sequence_unit", 1, 2),
+					i == 0 ? "" : "<Metadata_mirror mirror_before_File_ID=\"2\" />")));
+				sectors[i] = Val(run.Udf(), "//volume/sectors");
+			}
+			Assert.Equal(sectors[0], sectors[1]);
 		}
 
 		[Fact]

@@ -369,7 +369,7 @@ namespace FileAllocator
 
 			try
 			{
-				return pCht.CreateEmptyFiles();
+				return pCht.CreateEmptyFiles() && m_pAllocator.UpdateContentCertFile(true);
 			}
 			catch (MuxApplicationException exApp)
 			{

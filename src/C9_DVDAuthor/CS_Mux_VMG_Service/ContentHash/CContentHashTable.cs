@@ -142,6 +142,7 @@ namespace FileAllocator
             {
                 return false;
             }
+            ResetFileSize(0);
 
             if (m_layerBreakFileID != 0)
             {
@@ -154,6 +155,7 @@ namespace FileAllocator
                 {
                     return false;
                 }
+                ResetFileSize(1);
             }
 
             return true;
@@ -214,7 +216,7 @@ namespace FileAllocator
             path = pTarget.FilePath;
             try
             {
-                using (FileStream pStream = new FileStream(pTarget.FilePath, FileMode.OpenOrCreate, FileAccess.Write))
+                using (FileStream pStream = new FileStream(pTarget.FilePath, FileMode.Create, FileAccess.Write))
                 {
                     foreach (object pObj in m_items)
                     {

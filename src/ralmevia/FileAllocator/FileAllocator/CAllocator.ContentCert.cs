@@ -7,8 +7,9 @@ namespace FileAllocator
     {
         /// <summary>
         /// コンテンツ証明書(Content000.cer, 2層ならContent001.cer とDUPLICATEのコピー)を更新する
+        /// (bResize: 割り当て前に、更新後のサイズへ拡張する)
         /// </summary>
-        public Boolean UpdateContentCertFile()
+        public Boolean UpdateContentCertFile(bool bResize = false)
         {
             CContentCertFile pCert = null;
             CAllocationFile pFile = null;
@@ -36,7 +37,7 @@ namespace FileAllocator
                     pCert.ContentHashTable = m_cpInfo.ContentHashTable;
                     pCert.Files = pFiles;
                     pCert.AllocFile = pFile;
-                    if( pCert.Update() == false )
+                    if( ( bResize ? pCert.ResizeFile( ( m_pLayerBreak == null ) ? 0 : m_pLayerBreak.LayerBreak_FileId ) : pCert.Update() ) == false )
                     {
                         return false;
                     }

@@ -751,6 +751,7 @@ namespace FileAllocator
             if( nLength0 > nSpecMaxLayerSize )
             {
                 uint nLength1 = (m_pLayerBreak!=null)?m_pVolume.GetLayerLength(1):0;
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_LAYER_SIZE_ERR, this);
                 ThrowMuxErr( MuxStatusCode.E_FS_LAYER_SIZE_ERR, nLength0.ToString(), nLength1.ToString(), nSpecMaxLayerSize.ToString());
                 return false;
             }
@@ -814,8 +815,8 @@ namespace FileAllocator
                 {
                     pCur = FindFile( m_pScUnit.GetCurID(i, j) );
                     if( pPrev == null || pCur == null
-                        || pPrev.GroupType == (byte)AllocType.TYPE_INTERLEAVE || pPrev.GroupType == (byte)AllocType.TYPE_PANORAMA
-                        || pCur.GroupType == (byte)AllocType.TYPE_INTERLEAVE || pCur.GroupType == (byte)AllocType.TYPE_PANORAMA )
+                        || pPrev.GroupType == (byte)AllocType.TYPE_INTERLEAVE
+                        || pCur.GroupType == (byte)AllocType.TYPE_INTERLEAVE )
                     {
                         continue;   // インターリーブグループはCMultiStoryManagerでチェック済み
                     }
@@ -1323,6 +1324,7 @@ namespace FileAllocator
             }
 
 
+            m_pVolume.MirrorLayerNo = m_nMirrorLayerNo;
             if( m_pLayerBreak != null )
             {
                 m_pVolume.NumOfLayers = 2;
@@ -1365,9 +1367,8 @@ namespace FileAllocator
             {
                 // 1層メディア
                 m_pVolume.NumOfLayers = 1;
-                m_pVolume.Files0 = m_pVolume.AdjustEccBlock( nStartLBN - m_pVolume.GetFileStartLBN(),false ) ;
+                m_pVolume.Files0 = m_pVolume.AdjustEccBlock( nStartLBN - (m_pVolume.GetFileStartLBN() + ((m_nMirrorLBN != 0) ? 32 + m_pVolume.MetadataMirrorFile : 0)),false ) ;
             }
-            m_pVolume.MirrorLayerNo = m_nMirrorLayerNo;
             
             // layer_size specification check
             if( CheckBsSize() == false )

@@ -213,7 +213,7 @@ namespace FileAllocator
 			{
 				while ((pLine = m_pTxtReader.ReadLine()) != null)
 				{
-					pFields = pLine.Split(new char[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries);
+					pFields = pLine.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 					if (pFields.Length >= 3)
 					{
 						pData = new IMFData_CPIList();
