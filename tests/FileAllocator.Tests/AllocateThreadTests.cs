@@ -24,9 +24,7 @@ namespace FileAllocator.Tests
 		[Fact]
 		public void TheSampleAllocatesWithProgressOneToFive()
 		{
-			string sample = AllocatorRun.SampleDir();
-			string xml = File.ReadAllText(Path.Combine(sample, "FSDescriptor.xml"))
-				.Replace("=\"BDMV/", "=\"" + sample + "/BDMV/").Replace("=\"IMF/", "=\"" + sample + "/IMF/");
+			string xml = AllocatorRun.SampleDescriptor();
 			using (AllocatorRun run = new AllocatorRun())
 			{
 				Assert.Equal(0, run.Run(xml));

@@ -269,5 +269,17 @@ namespace FileAllocator.Tests
 					"Extent size=255 block, Minimum extent size=256 block, File=00001.m2ts");
 			}
 		}
+
+		[Fact]
+		public void TheBdDriveTypeStartsFilesOn16SectorBoundaries()
+		{
+			using (AllocatorRun run = new AllocatorRun())
+			{
+				run.Allocator.SetDriveType(MuxDriveType.MUX_DRIVE_TYPE_BD);
+				Assert.Equal(0, run.Run(AllocatorRun.SampleDescriptor()));
+				XmlDocument udf = run.Udf();
+				Assert.Equal(new long[] { 96, 112, 128, 144, 160 }, new uint[] { 2, 3, 7, 8, 9 }.Select(id => Ext(udf, id)[0]));
+			}
+		}
 	}
 }

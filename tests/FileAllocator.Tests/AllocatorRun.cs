@@ -47,13 +47,14 @@ namespace FileAllocator.Tests
 		public override void SetFileName(byte layer, string pFile) { }
 		public override void EndNotice(int endCode) { EndCode = endCode; }
 
-		/// <summary>examples/Allocate/sample, found by walking up from the test assembly's folder.</summary>
-		public static string SampleDir()
+		/// <summary>examples/Allocate/sample/FSDescriptor.xml (found by walking up from the test assembly's folder), its sources made absolute.</summary>
+		public static string SampleDescriptor()
 		{
 			for (string d = AppDomain.CurrentDomain.BaseDirectory; d != null; d = Path.GetDirectoryName(d))
 			{
 				string p = Path.Combine(d, "examples/Allocate/sample");
-				if (Directory.Exists(p)) return p;
+				if (Directory.Exists(p))
+					return File.ReadAllText(Path.Combine(p, "FSDescriptor.xml")).Replace("=\"BDMV/", "=\"" + p + "/BDMV/").Replace("=\"IMF/", "=\"" + p + "/IMF/");
 			}
 			throw new DirectoryNotFoundException("examples/Allocate/sample");
 		}
