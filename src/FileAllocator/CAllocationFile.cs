@@ -263,8 +263,7 @@ namespace FileAllocator
 						if(pExtent.LBN+pExtent.ExtentSector != pLBNChkExtent.LBN)
 							break;
 					}
-					else
-						pLBNChkExtent = pExtent;
+					pLBNChkExtent = pExtent;
 					size += pExtent.ExtentLength;
 					
 				}

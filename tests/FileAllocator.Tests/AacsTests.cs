@@ -86,7 +86,9 @@ namespace FileAllocator.Tests
 				int entry = 256 + (int.Parse(Extent(run, 10, "LBN")) + 288) * 16;
 				Assert.Equal(new byte[] { 1, 1, 0, 1, 0, 0xff, 0xff, 0, 0, 1, 0, 0, 0, 0, 0, 0 }, cp.Skip(entry).Take(16));
 				Assert.Equal(3, cp[entry + 194 * 16 + 10]);
-				Assert.Equal((cp.Length - 256) / 16 * 18, run.Output("UCD.bin").Length);
+				byte[] ucd = run.Output("UCD.bin");
+				Assert.Equal((cp.Length - 256) / 16 * 18, ucd.Length);
+				Assert.Equal(new byte[] { 0, 0x80 }, new[] { ucd[0], ucd[(entry - 256) / 16 * 18] });
 
 				byte[] cer = File.ReadAllBytes(run.PathOf("src/AACS/Content000.cer"));
 				Assert.Equal(new byte[] { 0x10, 0, 0, 0, 0, 2, 1, 0, 0, 0, 0, 2, 0, 1, 0, 0x42 }, cer.Take(16));

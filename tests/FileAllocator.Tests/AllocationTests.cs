@@ -268,6 +268,11 @@ namespace FileAllocator.Tests
 					Unit("Sequence_unit", 1, 2), Seamless(1, 2)), CErrorDetail.FileAllocatorErrorCode.STS_ALLOCATE_FAIL,
 					"Extent size=255 block, Minimum extent size=256 block, File=00001.m2ts");
 			}
+			CAllocationFile file = new CAllocationFile(1, 5096, "00001.m2ts", "00001.m2ts", ".m2ts", null, null);
+			file.AddExtent(0, 96, 2048, 1);
+			file.AddExtent(0, 97, 2048, 1);
+			file.AddExtent(0, 98, 1000, 1);
+			Assert.Equal(5096, file.GetLastExtentSize(true));
 		}
 
 		[Fact]

@@ -52,6 +52,19 @@ namespace FileAllocator.Tests
 		}
 
 		[Fact]
+		public void CpiListCanBeClosedBeforeOpeningAndAfterItsEnd()
+		{
+			Directory.CreateDirectory(Path.Combine(m_dir, "SSQ0", "CPI"));
+			File.WriteAllText(Path.Combine(m_dir, "SSQ0", "CPI", "cpi.list"), "4113 27 0x1011.cpi\n");
+			CIMF_cpilist list = new CIMF_cpilist(m_dir, 0);
+			list.Close();
+			IMFData_CPIList line = null;
+			Assert.True(list.ReadLine(ref line));
+			Assert.False(list.ReadLine(ref line));
+			list.Close();
+		}
+
+		[Fact]
 		public void SeamlessExtentSizeRefusesARecordingRateAboveTheDriveLimit()
 		{
 			CSeamlessExtentSize tooFast = new CSeamlessExtentSize(4000000, 5000, false, MuxDriveType.BD9);

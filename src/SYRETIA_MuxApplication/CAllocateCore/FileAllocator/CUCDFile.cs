@@ -227,7 +227,7 @@ namespace FileAllocator
 				if (pItem != null && pItem.file.CpsUnitNo >0 && String.Compare(pItem.file.FileExt, ".m2ts", true)==0 )
 					bAfterBreak = true;
 
-				bRet = Write(pad);
+				bRet = Write(bAfterBreak ? valid : pad);
 				if(bRet == false)		break;
 
 				m_pAllocThread.ProgressNoticeFile(0, (uint)i, m_sectorCount, m_path); //bug7489

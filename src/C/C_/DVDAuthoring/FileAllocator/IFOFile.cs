@@ -419,7 +419,7 @@ namespace FileAllocator
 					m_pStream.Close();
 				}
 			}
-			else
+			else if (null != m_pTxtReader)
 			{
 				m_pTxtReader.Close();
 			}
