@@ -140,7 +140,7 @@ internal class Module
 
 	// Whether the file is a CPS Unit Usage file (AACS/CPSUnitxxxxx.cci).
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool fn(FileAllocator.CAllocationFile pFile)
+	public static bool IsCPSUnitUsageFile(FileAllocator.CAllocationFile pFile)
 	{
 		return pFile.AACSFile && string.Compare(pFile.FileExt, ".cci", true) == 0;
 	}

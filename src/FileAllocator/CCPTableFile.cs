@@ -976,7 +976,7 @@ namespace FileAllocator
             }
             else
             {
-                encrypt.Usage_File_Flag = Module.fn(pExt.file);
+                encrypt.Usage_File_Flag = Module.IsCPSUnitUsageFile(pExt.file);
                 if(encrypt.Usage_File_Flag)
                 {
                     encrypt.CPS_Unit_No = 0;

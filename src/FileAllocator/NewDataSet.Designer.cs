@@ -18,20 +18,20 @@ namespace FileAllocator {
             
             private DataColumn columnPrevious_Id;
             
-            private NewDataSet.Current_File_IDRowChangeEventHandler jd;
+            private NewDataSet.Current_File_IDRowChangeEventHandler Current_File_IDRowChangedHandler;
             
-            private NewDataSet.Current_File_IDRowChangeEventHandler je;
+            private NewDataSet.Current_File_IDRowChangeEventHandler Current_File_IDRowChangingHandler;
             
-            private NewDataSet.Current_File_IDRowChangeEventHandler jf;
+            private NewDataSet.Current_File_IDRowChangeEventHandler Current_File_IDRowDeletedHandler;
             
-            private NewDataSet.Current_File_IDRowChangeEventHandler jg;
+            private NewDataSet.Current_File_IDRowChangeEventHandler Current_File_IDRowDeletingHandler;
             
             internal Current_File_IDDataTable(DataTable table) : 
                     base(table.TableName) {
-                this.jd = null;
-                this.je = null;
-                this.jf = null;
-                this.jg = null;
+                this.Current_File_IDRowChangedHandler = null;
+                this.Current_File_IDRowChangingHandler = null;
+                this.Current_File_IDRowDeletedHandler = null;
+                this.Current_File_IDRowDeletingHandler = null;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
                     this.CaseSensitive = table.CaseSensitive;
                 }
@@ -48,10 +48,10 @@ namespace FileAllocator {
             
             internal Current_File_IDDataTable() : 
                     base("Current_File_ID") {
-                this.jd = null;
-                this.je = null;
-                this.jf = null;
-                this.jg = null;
+                this.Current_File_IDRowChangedHandler = null;
+                this.Current_File_IDRowChangingHandler = null;
+                this.Current_File_IDRowDeletedHandler = null;
+                this.Current_File_IDRowDeletingHandler = null;
                 this.InitClass();
             }
             
@@ -188,7 +188,7 @@ namespace FileAllocator {
             ///</summary>
             protected override void OnRowChanged(DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.jd != null)) {
+                if ((this.Current_File_IDRowChangedHandler != null)) {
                     this.raise_Current_File_IDRowChanged(this, new Current_File_IDRowChangeEvent(((Current_File_IDRow)(e.Row)), e.Action));
                 }
             }
@@ -198,7 +198,7 @@ namespace FileAllocator {
             ///</summary>
             protected override void OnRowChanging(DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.je != null)) {
+                if ((this.Current_File_IDRowChangingHandler != null)) {
                     this.raise_Current_File_IDRowChanging(this, new Current_File_IDRowChangeEvent(((Current_File_IDRow)(e.Row)), e.Action));
                 }
             }
@@ -208,7 +208,7 @@ namespace FileAllocator {
             ///</summary>
             protected override void OnRowDeleted(DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.jf != null)) {
+                if ((this.Current_File_IDRowDeletedHandler != null)) {
                     this.raise_Current_File_IDRowDeleted(this, new Current_File_IDRowChangeEvent(((Current_File_IDRow)(e.Row)), e.Action));
                 }
             }
@@ -218,7 +218,7 @@ namespace FileAllocator {
             ///</summary>
             protected override void OnRowDeleting(DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.jg != null)) {
+                if ((this.Current_File_IDRowDeletingHandler != null)) {
                     this.raise_Current_File_IDRowDeleting(this, new Current_File_IDRowChangeEvent(((Current_File_IDRow)(e.Row)), e.Action));
                 }
             }
@@ -236,11 +236,11 @@ namespace FileAllocator {
             public event NewDataSet.Current_File_IDRowChangeEventHandler Current_File_IDRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.jd = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Combine(this.jd, value)));
+                    this.Current_File_IDRowChangedHandler = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Combine(this.Current_File_IDRowChangedHandler, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.jd = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Remove(this.jd, value)));
+                    this.Current_File_IDRowChangedHandler = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Remove(this.Current_File_IDRowChangedHandler, value)));
                 }
             }
             
@@ -248,9 +248,9 @@ namespace FileAllocator {
             ///Raises the Current_File_IDRowChanged event.
             ///</summary>
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            protected void raise_Current_File_IDRowChanged(object i1, NewDataSet.Current_File_IDRowChangeEvent i2) {
-                if ((this.jd != null)) {
-                    this.jd(i1, i2);
+            protected void raise_Current_File_IDRowChanged(object sender, NewDataSet.Current_File_IDRowChangeEvent e) {
+                if ((this.Current_File_IDRowChangedHandler != null)) {
+                    this.Current_File_IDRowChangedHandler(sender, e);
                 }
             }
             
@@ -260,11 +260,11 @@ namespace FileAllocator {
             public event NewDataSet.Current_File_IDRowChangeEventHandler Current_File_IDRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.je = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Combine(this.je, value)));
+                    this.Current_File_IDRowChangingHandler = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Combine(this.Current_File_IDRowChangingHandler, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.je = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Remove(this.je, value)));
+                    this.Current_File_IDRowChangingHandler = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Remove(this.Current_File_IDRowChangingHandler, value)));
                 }
             }
             
@@ -272,9 +272,9 @@ namespace FileAllocator {
             ///Raises the Current_File_IDRowChanging event.
             ///</summary>
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            protected void raise_Current_File_IDRowChanging(object i1, NewDataSet.Current_File_IDRowChangeEvent i2) {
-                if ((this.je != null)) {
-                    this.je(i1, i2);
+            protected void raise_Current_File_IDRowChanging(object sender, NewDataSet.Current_File_IDRowChangeEvent e) {
+                if ((this.Current_File_IDRowChangingHandler != null)) {
+                    this.Current_File_IDRowChangingHandler(sender, e);
                 }
             }
             
@@ -284,11 +284,11 @@ namespace FileAllocator {
             public event NewDataSet.Current_File_IDRowChangeEventHandler Current_File_IDRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.jf = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Combine(this.jf, value)));
+                    this.Current_File_IDRowDeletedHandler = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Combine(this.Current_File_IDRowDeletedHandler, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.jf = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Remove(this.jf, value)));
+                    this.Current_File_IDRowDeletedHandler = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Remove(this.Current_File_IDRowDeletedHandler, value)));
                 }
             }
             
@@ -296,9 +296,9 @@ namespace FileAllocator {
             ///Raises the Current_File_IDRowDeleted event.
             ///</summary>
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            protected void raise_Current_File_IDRowDeleted(object i1, NewDataSet.Current_File_IDRowChangeEvent i2) {
-                if ((this.jf != null)) {
-                    this.jf(i1, i2);
+            protected void raise_Current_File_IDRowDeleted(object sender, NewDataSet.Current_File_IDRowChangeEvent e) {
+                if ((this.Current_File_IDRowDeletedHandler != null)) {
+                    this.Current_File_IDRowDeletedHandler(sender, e);
                 }
             }
             
@@ -308,11 +308,11 @@ namespace FileAllocator {
             public event NewDataSet.Current_File_IDRowChangeEventHandler Current_File_IDRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.jg = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Combine(this.jg, value)));
+                    this.Current_File_IDRowDeletingHandler = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Combine(this.Current_File_IDRowDeletingHandler, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.jg = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Remove(this.jg, value)));
+                    this.Current_File_IDRowDeletingHandler = ((NewDataSet.Current_File_IDRowChangeEventHandler)(System.Delegate.Remove(this.Current_File_IDRowDeletingHandler, value)));
                 }
             }
             
@@ -320,9 +320,9 @@ namespace FileAllocator {
             ///Raises the Current_File_IDRowDeleting event.
             ///</summary>
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            protected void raise_Current_File_IDRowDeleting(object i1, NewDataSet.Current_File_IDRowChangeEvent i2) {
-                if ((this.jg != null)) {
-                    this.jg(i1, i2);
+            protected void raise_Current_File_IDRowDeleting(object sender, NewDataSet.Current_File_IDRowChangeEvent e) {
+                if ((this.Current_File_IDRowDeletingHandler != null)) {
+                    this.Current_File_IDRowDeletingHandler(sender, e);
                 }
             }
         }

@@ -15,10 +15,10 @@ namespace FileAllocator {
 			private global::System.Data.DataColumn columnMask;
 			private global::System.Data.DataColumn columnFile_attributes_text;
 			private global::System.Data.DataColumn columnfile_entry_Id;
-			private global::FileAllocator.udf_image.File_attributesRowChangeEventHandler jx;
-			private global::FileAllocator.udf_image.File_attributesRowChangeEventHandler jy;
-			private global::FileAllocator.udf_image.File_attributesRowChangeEventHandler jz;
-			private global::FileAllocator.udf_image.File_attributesRowChangeEventHandler ka;
+			private global::FileAllocator.udf_image.File_attributesRowChangeEventHandler File_attributesRowChangedHandler;
+			private global::FileAllocator.udf_image.File_attributesRowChangeEventHandler File_attributesRowChangingHandler;
+			private global::FileAllocator.udf_image.File_attributesRowChangeEventHandler File_attributesRowDeletedHandler;
+			private global::FileAllocator.udf_image.File_attributesRowChangeEventHandler File_attributesRowDeletingHandler;
 
 			internal File_attributesDataTable(global::System.Data.DataTable table) : 
 					base(table.TableName) {
@@ -150,29 +150,29 @@ namespace FileAllocator {
 			
 			protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
 				base.OnRowChanged(e);
-				if ((this.jx != null)) {
-					this.jx(this, new File_attributesRowChangeEvent(((File_attributesRow)(e.Row)), e.Action));
+				if ((this.File_attributesRowChangedHandler != null)) {
+					this.File_attributesRowChangedHandler(this, new File_attributesRowChangeEvent(((File_attributesRow)(e.Row)), e.Action));
 				}
 			}
 			
 			protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
 				base.OnRowChanging(e);
-				if ((this.jy != null)) {
-					this.jy(this, new File_attributesRowChangeEvent(((File_attributesRow)(e.Row)), e.Action));
+				if ((this.File_attributesRowChangingHandler != null)) {
+					this.File_attributesRowChangingHandler(this, new File_attributesRowChangeEvent(((File_attributesRow)(e.Row)), e.Action));
 				}
 			}
 			
 			protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
 				base.OnRowDeleted(e);
-				if ((this.jz != null)) {
-					this.jz(this, new File_attributesRowChangeEvent(((File_attributesRow)(e.Row)), e.Action));
+				if ((this.File_attributesRowDeletedHandler != null)) {
+					this.File_attributesRowDeletedHandler(this, new File_attributesRowChangeEvent(((File_attributesRow)(e.Row)), e.Action));
 				}
 			}
 			
 			protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
 				base.OnRowDeleting(e);
-				if ((this.ka != null)) {
-					this.ka(this, new File_attributesRowChangeEvent(((File_attributesRow)(e.Row)), e.Action));
+				if ((this.File_attributesRowDeletingHandler != null)) {
+					this.File_attributesRowDeletingHandler(this, new File_attributesRowChangeEvent(((File_attributesRow)(e.Row)), e.Action));
 				}
 			}
 			
@@ -186,44 +186,44 @@ namespace FileAllocator {
 			public event global::FileAllocator.udf_image.File_attributesRowChangeEventHandler File_attributesRowChanged {
 				[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 				add {
-					this.jx = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Combine(this.jx, value)));
+					this.File_attributesRowChangedHandler = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Combine(this.File_attributesRowChangedHandler, value)));
 				}
 				[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 				remove {
-					this.jx = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Remove(this.jx, value)));
+					this.File_attributesRowChangedHandler = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Remove(this.File_attributesRowChangedHandler, value)));
 				}
 			}
 
 			public event global::FileAllocator.udf_image.File_attributesRowChangeEventHandler File_attributesRowChanging {
 				[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 				add {
-					this.jy = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Combine(this.jy, value)));
+					this.File_attributesRowChangingHandler = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Combine(this.File_attributesRowChangingHandler, value)));
 				}
 				[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 				remove {
-					this.jy = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Remove(this.jy, value)));
+					this.File_attributesRowChangingHandler = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Remove(this.File_attributesRowChangingHandler, value)));
 				}
 			}
 
 			public event global::FileAllocator.udf_image.File_attributesRowChangeEventHandler File_attributesRowDeleted {
 				[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 				add {
-					this.jz = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Combine(this.jz, value)));
+					this.File_attributesRowDeletedHandler = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Combine(this.File_attributesRowDeletedHandler, value)));
 				}
 				[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 				remove {
-					this.jz = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Remove(this.jz, value)));
+					this.File_attributesRowDeletedHandler = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Remove(this.File_attributesRowDeletedHandler, value)));
 				}
 			}
 
 			public event global::FileAllocator.udf_image.File_attributesRowChangeEventHandler File_attributesRowDeleting {
 				[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 				add {
-					this.ka = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Combine(this.ka, value)));
+					this.File_attributesRowDeletingHandler = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Combine(this.File_attributesRowDeletingHandler, value)));
 				}
 				[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 				remove {
-					this.ka = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Remove(this.ka, value)));
+					this.File_attributesRowDeletingHandler = ((global::FileAllocator.udf_image.File_attributesRowChangeEventHandler)(global::System.Delegate.Remove(this.File_attributesRowDeletingHandler, value)));
 				}
 			}
         }
