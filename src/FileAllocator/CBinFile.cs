@@ -44,7 +44,6 @@ namespace FileAllocator
 
         public virtual bool OpenRead()
         {
-            Exception pException = null;
             try
             {
                 m_fs = new FileStream(m_path, FileMode.Open, FileAccess.Read);
@@ -52,8 +51,7 @@ namespace FileAllocator
             }
             catch (Exception e)
             {
-                pException = e;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, pException.Message);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
                 this.SetErrorInfo(MuxStatusCode.FILE_ALLOCATOR_API_ERROR, this.m_pError.GetErrorList());
                 m_fs = null;
                 m_br = null;
@@ -64,8 +62,6 @@ namespace FileAllocator
 
         public virtual bool OpenWrite(FileMode mode, bool hash)
         {
-            Exception pException = null;
-
             try
             {
                 //ファイルが存在している場合は削除
@@ -107,8 +103,7 @@ namespace FileAllocator
             }
             catch (Exception e)
             {
-                pException = e;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, pException.Message);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
                 this.SetErrorInfo(MuxCommon.MuxStatusCode.FILE_ALLOCATOR_API_ERROR, this.m_pError.GetErrorList(), -1, m_path);
                 m_fs = null;
                 m_bw = null;
@@ -144,7 +139,6 @@ namespace FileAllocator
 
         public virtual bool Write(string val)
         {
-            Exception pException = null;
             if (m_hash != null)
             {
                 return WriteWithHash(val);
@@ -181,8 +175,7 @@ namespace FileAllocator
             }
             catch (Exception e)
             {
-                pException = e;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, pException.Message);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
                 this.SetErrorInfo(MuxCommon.MuxStatusCode.FILE_ALLOCATOR_API_ERROR, this.m_pError.GetErrorList(), -1, m_path);
             }
             return false;
@@ -190,8 +183,6 @@ namespace FileAllocator
 
         public virtual bool Write(byte[] val)
         {
-            Exception pException = null;
-
             if (m_hash != null)
             {
                 return WriteWithHash(val);
@@ -204,8 +195,7 @@ namespace FileAllocator
             }
             catch (Exception e)
             {
-                pException = e;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, pException.Message);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
                 this.SetErrorInfo(MuxCommon.MuxStatusCode.FILE_ALLOCATOR_API_ERROR, this.m_pError.GetErrorList(), -1, m_path);
             }
             return false;
@@ -213,8 +203,6 @@ namespace FileAllocator
 
         public virtual bool Write(uint val)
         {
-            Exception pException = null;
-
             if (m_hash != null)
             {
                 return WriteWithHash(val);
@@ -231,8 +219,7 @@ namespace FileAllocator
             }
             catch (Exception e)
             {
-                pException = e;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, pException.Message);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
                 this.SetErrorInfo(MuxCommon.MuxStatusCode.FILE_ALLOCATOR_API_ERROR, this.m_pError.GetErrorList(), -1, m_path);
             }
             return false;
@@ -240,8 +227,6 @@ namespace FileAllocator
 
         public virtual bool Write(ushort val)
         {
-            Exception pException = null;
-
             if (m_hash != null)
             {
                 return WriteWithHash(val);
@@ -255,8 +240,7 @@ namespace FileAllocator
             }
             catch (Exception e)
             {
-                pException = e;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, pException.Message);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
                 this.SetErrorInfo(MuxCommon.MuxStatusCode.FILE_ALLOCATOR_API_ERROR, this.m_pError.GetErrorList(), -1, m_path);
             }
             return false;
@@ -264,8 +248,6 @@ namespace FileAllocator
 
         public virtual bool Write(byte val)
         {
-            Exception pException = null;
-
             if (m_hash != null)
             {
                 return WriteWithHash(val);
@@ -278,8 +260,7 @@ namespace FileAllocator
             }
             catch (Exception e)
             {
-                pException = e;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, pException.Message);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
                 this.SetErrorInfo(MuxCommon.MuxStatusCode.FILE_ALLOCATOR_API_ERROR, this.m_pError.GetErrorList(), -1, m_path);
             }
             return false;
@@ -347,7 +328,6 @@ namespace FileAllocator
 
         public virtual bool Read16(ref ushort val)
         {
-            Exception pException = null;
             try
             {
                 val = m_br.ReadUInt16();
@@ -356,8 +336,7 @@ namespace FileAllocator
             }
             catch (Exception e)
             {
-                pException = e;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, pException.Message);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
                 this.SetErrorInfo(MuxCommon.MuxStatusCode.FILE_ALLOCATOR_API_ERROR, this.m_pError.GetErrorList(), -1, m_path);
             }
             return false;
@@ -365,7 +344,6 @@ namespace FileAllocator
 
         public virtual bool Read32(ref uint val)
         {
-            Exception pException = null;
             try
             {
                 val = m_br.ReadUInt32();
@@ -377,8 +355,7 @@ namespace FileAllocator
             }
             catch (Exception e)
             {
-                pException = e;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, pException.Message);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
                 this.SetErrorInfo(MuxCommon.MuxStatusCode.FILE_ALLOCATOR_API_ERROR, this.m_pError.GetErrorList(), -1, m_path);
             }
             return false;
@@ -386,7 +363,6 @@ namespace FileAllocator
 
         public virtual byte[] ReadBytes(uint size)
         {
-            Exception pException = null;
             byte[] ret = null;
             try
             {
@@ -395,8 +371,7 @@ namespace FileAllocator
             }
             catch (Exception e)
             {
-                pException = e;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, pException.Message);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
                 this.SetErrorInfo(MuxCommon.MuxStatusCode.FILE_ALLOCATOR_API_ERROR, this.m_pError.GetErrorList(), -1, m_path);
             }
             return null;
@@ -409,7 +384,6 @@ namespace FileAllocator
 
         public virtual bool Seek(long pos)
         {
-            Exception pException = null;
             try
             {
                 m_fs.Seek(pos, SeekOrigin.Begin);
@@ -417,8 +391,7 @@ namespace FileAllocator
             }
             catch (Exception e)
             {
-                pException = e;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, pException.Message);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
                 this.SetErrorInfo(MuxCommon.MuxStatusCode.FILE_ALLOCATOR_API_ERROR, this.m_pError.GetErrorList(), -1, m_path);
             }
             return false;

@@ -240,7 +240,7 @@ namespace FileAllocator
 					
             location.BAK_CRL_Location = GetCRLLocation(true);
             location.CRL_Reserved_Length = GetCRLReservedLength();
-            location.UK_Inf_Location = GetUKInfLocation(false);;
+            location.UK_Inf_Location = GetUKInfLocation(false);
             location.BAK_UK_Inf_Location = GetUKInfLocation(true);
             location.UK_Inf_Offset = GetUKInfOffset();
             location.Num_of_UK = GetNumOfUK();
@@ -1062,11 +1062,7 @@ namespace FileAllocator
         // Region Code 取得
         private byte GetRegionCode()
         {
-            byte regionCode = 0;
-
-            regionCode = m_general.Region_Code;
-
-            return regionCode;
+            return m_general.Region_Code;
         }
 
     }

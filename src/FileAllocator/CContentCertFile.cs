@@ -304,15 +304,14 @@ namespace FileAllocator
             resizeSize = (Int32)(resizeFileLength - fInfo.Length);
             if (resizeSize > 0)
             {
-                byte[]      pbytes;
-                byte[]      pDat = pbytes = new byte[resizeSize];
+                byte[]      pbytes = new byte[resizeSize];
                 pbytes.Initialize();
                 // Open File
                 bStatus = this.OpenWrite(FileMode.Append, false);
                 // Write File
                 if (bStatus)
                 {
-                    bStatus = base.Write(pDat);
+                    bStatus = base.Write(pbytes);
                 }
                 // Close File
                 this.Close();
@@ -331,8 +330,7 @@ namespace FileAllocator
         public CContentHashTable ContentHashTable{
             get
             {
-                CContentHashTable   ret = this.m_contentHashTable;
-                return ret;
+                return this.m_contentHashTable;
             }
             set
             {
@@ -606,11 +604,8 @@ namespace FileAllocator
             }
 
             //  Array Instance
-            {
-                byte[] pbytes1;
-                pbytes=pbytes1=new byte[20];
-                pbytes1.Initialize();
-            }
+            pbytes=new byte[20];
+            pbytes.Initialize();
             //
             //  files aount
             for(i=0; i < files.Count; i++)
@@ -641,11 +636,8 @@ namespace FileAllocator
             byte[]          pbytes=null;
             //
             //  Instance
-            {
-                byte[] pbytes1;
-                pbytes=pbytes1=new byte[8];
-                pbytes1.Initialize();
-            }
+            pbytes=new byte[8];
+            pbytes.Initialize();
 
             //
             //  get file count, m2ts + cpi.
@@ -677,11 +669,8 @@ namespace FileAllocator
         {
             //  40byte pbyte[] for write.
             byte[]      pbytes=null;
-            {
-                byte[] pbytes1;
-                pbytes=pbytes1=new byte[40];
-                pbytes1.Initialize();
-            }
+            pbytes=new byte[40];
+            pbytes.Initialize();
 
             //  Write File
             bool bStatus = Write(pbytes);

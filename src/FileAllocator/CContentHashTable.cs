@@ -46,9 +46,9 @@ namespace FileAllocator
             m_pError = pError;
         }
 
-        public void SetAllocator(CAllocator pa)
+        public void SetAllocator(CAllocator pAlloc)
         {
-            m_allocator = pa;
+            m_allocator = pAlloc;
         }
 
         public void SetFolder(string path)
@@ -70,9 +70,8 @@ namespace FileAllocator
         private bool CreateEmptyFile(string path, UInt32 size)
         {
             System.IO.FileAttributes ReadOnlyFlag = new FileAttributes();
-            UInt32 WrittenSize;
+            UInt32 RemainingSize;
             UInt32 WriteSize;
-            System.Exception pException = null;
             BinaryWriter pWriter = null;
             byte[] pBuffer = null;
             bool bFileExist;
@@ -94,18 +93,18 @@ namespace FileAllocator
                 pBuffer = new byte[1024];
                 pBuffer.Initialize();
 
-                WriteSize = (size > 1024) ? 1024 : (UInt32)size;
-                WrittenSize = size;
-                while (WrittenSize > 0)
+                WriteSize = (size > 1024) ? 1024 : size;
+                RemainingSize = size;
+                while (RemainingSize > 0)
                 {
-                    if (WrittenSize < WriteSize)
+                    if (RemainingSize < WriteSize)
                     {
-                        WriteSize = WrittenSize;
+                        WriteSize = RemainingSize;
                     }
 
                     pWriter.Write(pBuffer, 0, (int)WriteSize);
 
-                    WrittenSize = WrittenSize - WriteSize;
+                    RemainingSize = RemainingSize - WriteSize;
                 }
 
                 pWriter.Close();
@@ -117,9 +116,8 @@ namespace FileAllocator
             }
             catch (System.Exception e)
             {
-                pException = e;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, pException.Message);
-                ThrowMuxErr((MuxStatusCode)2002, pException.Message, -1.0f, path);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
+                ThrowMuxErr(MuxStatusCode.E_FS_CREATE_FILE_FAILED, e.Message, -1.0f, path);
                 return false;
             }
 
@@ -259,7 +257,7 @@ namespace FileAllocator
             catch (System.Exception e)
             {
                 m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
-                ThrowMuxErr((MuxStatusCode)2002, e.Message, -1.0f, path);
+                ThrowMuxErr(MuxStatusCode.E_FS_CREATE_FILE_FAILED, e.Message, -1.0f, path);
                 return false;
             }
 
@@ -283,7 +281,7 @@ namespace FileAllocator
             catch (System.Exception e)
             {
                 m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
-                ThrowMuxErr((MuxStatusCode)2002, e.Message, -1.0f, pBack.FilePath);
+                ThrowMuxErr(MuxStatusCode.E_FS_CREATE_FILE_FAILED, e.Message, -1.0f, pBack.FilePath);
                 return false;
             }
 
@@ -313,11 +311,11 @@ namespace FileAllocator
             UInt32 offset;
             if (layer == 0)
             {
-                offset = (uint)m_NumOfClipFiles_0 * 12u;
+                offset = m_NumOfClipFiles_0 * 12u;
             }
             else
             {
-                offset = (uint)m_NumOfClipFiles_1 * 12u;
+                offset = m_NumOfClipFiles_1 * 12u;
             }
 
             return offset;
@@ -460,7 +458,7 @@ namespace FileAllocator
             uint clip_count = 0;
             if (IsCPFile(pFile))
             {
-                clip_count = (uint)1;
+                clip_count = 1;
             }
 
             return clip_count;
@@ -519,8 +517,7 @@ namespace FileAllocator
                 pPrev = pItem;
             }
 
-            int loop2 = m_items.Count;
-            return loop2;
+            return m_items.Count;
         }
 
         private void SetStartHUNo()
@@ -547,7 +544,7 @@ namespace FileAllocator
             item.ClipNo = CCPInfo.ClipName2No(pFile.FileName);
             item.FileID = pFile.FileId;
             item.LayerNo = layer;
-            item.HUCount = GetHushNumber(pFile);
+            item.HUCount = GetHUCount(pFile);
             if ((m_layerBreakFileID == pFile.FileId) && (m_layerBreakIsPTS))
             {
                 item.HUCount = GetLayerBreakHUNum(pFile, layer);
@@ -564,7 +561,7 @@ namespace FileAllocator
             return item;
         }
 
-        private uint GetHushNumber(CAllocationFile target)
+        private uint GetHUCount(CAllocationFile target)
         {
             uint hu_count = 0;
             if (!(IsCPFile(target)))
@@ -674,7 +671,7 @@ namespace FileAllocator
         {
             CAllocationFile pTarget = null;
 
-            if (pFile.FileType == 1)
+            if (pFile.FileType == (int)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY)
             {
                 return false;
             }

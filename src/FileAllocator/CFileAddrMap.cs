@@ -22,17 +22,13 @@ namespace FileAllocator {
 		}
 
 		public bool Open(string pFileName) {
-			Exception e = null;
-
 			try {
 				m_pFs = new FileStream(pFileName, FileMode.Create);
 				if (m_fileSize > 0) {
 					m_pFs.SetLength(m_fileSize);
 				}
 				m_pWriter = new BinaryWriter(m_pFs);
-			} catch (Exception ec) {
-				e = ec;
-
+			} catch (Exception e) {
 				m_pError.SetErrorList(
 					CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION,
 					this,
@@ -53,7 +49,6 @@ namespace FileAllocator {
 		}
 
 		public bool Close() {
-			Exception e = null;
 			if (m_nSequence != 0) {
 
 				try {
@@ -61,9 +56,7 @@ namespace FileAllocator {
 					m_pFs = null;
 					m_pWriter = null;
 					m_nSequence = 0;
-				} catch (Exception ec) {
-					e = ec;
-
+				} catch (Exception e) {
 					m_pError.SetErrorList(
 						CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION,
 						this,
@@ -135,13 +128,9 @@ namespace FileAllocator {
 		}
 
 		private bool WriteBytes(byte[] buf) {
-			Exception e = null;
-
 			try {
 				m_pWriter.Write(buf);
-			} catch (Exception ew) {
-				e = ew;
-
+			} catch (Exception e) {
 				m_pError.SetErrorList(
 					CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION,
 					this,

@@ -21,17 +21,13 @@ namespace FileAllocator
 		}
 
 		public bool Open(string pFileName) {
-			Exception e = null;
-
 			try {
 				m_pFs = new FileStream(pFileName, FileMode.Create);
 				if (m_fileSize > 0) {
 					m_pFs.SetLength(m_fileSize);
 				}
 				m_pWriter = new BinaryWriter(m_pFs);
-			} catch (Exception ec) {
-				e = ec;
-
+			} catch (Exception e) {
 				m_pError.SetErrorList(
 					CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION,
 					this,
@@ -52,17 +48,13 @@ namespace FileAllocator
 		}
 
 		public bool WriteNumOfLayer(byte byNum) {
-			Exception e = null;
-
 			if (m_nSequence != 1) {
 				return false;
 			}
 
 			try {
 				m_pWriter.Write(byNum);
-			} catch (Exception eg) {
-				e = eg;
-
+			} catch (Exception e) {
 				m_pError.SetErrorList(
 					CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION,
 					this,
@@ -78,7 +70,6 @@ namespace FileAllocator
 
 		public bool WritePicInfo(byte byLayerNumber, byte byTransferRate, uint nFAU, uint nLAU) {
 			uint nTmp;
-			Exception e = null;
 
 			if (m_nSequence != 2) {
 				return false;
@@ -104,22 +95,17 @@ namespace FileAllocator
 				}
 
 				nTmp = (((nTmp & 0xFF000000) >> 24) | ((nTmp & 0x00FF0000) >> 8) | ((nTmp & 0x0000FF00) << 8) | ((nTmp & 0x000000FF) << 24));
-				nTmp = nTmp;
 				m_pWriter.Write(nTmp);
 
 				// 開始セクタ/終了セクタ
 				nTmp = nFAU;
 				nTmp = (((nTmp & 0xFF000000) >> 24) | ((nTmp & 0x00FF0000) >> 8) | ((nTmp & 0x0000FF00) << 8) | ((nTmp & 0x000000FF) << 24));
-				nTmp = nTmp;
 				m_pWriter.Write(nTmp);
 
 				nTmp = nLAU;
 				nTmp = (((nTmp & 0xFF000000) >> 24) | ((nTmp & 0x00FF0000) >> 8) | ((nTmp & 0x0000FF00) << 8) | ((nTmp & 0x000000FF) << 24));
-				nTmp = nTmp;
 				m_pWriter.Write(nTmp);
-			} catch (Exception ee) {
-				e = ee;
-
+			} catch (Exception e) {
 				m_pError.SetErrorList(
 					CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION,
 					this,
@@ -132,17 +118,13 @@ namespace FileAllocator
 		}
 
 		public bool Close() {
-			Exception e = null;
-
 			if (m_nSequence == 0)
 				return true;
 
 			try {
 				m_pWriter.Close();
 				m_pFs = null;
-			} catch (Exception ec) {
-				e = ec;
-
+			} catch (Exception e) {
 				m_pError.SetErrorList(
 					CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION,
 					this,

@@ -162,7 +162,7 @@ namespace FileAllocator
 				for(int i = 0; i < m_files.Count; i++)
 				{
 					file = (CBaseFile)m_files[i];
-					if(file.FileType == 1)	continue;
+					if(file.FileType == (int)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY)	continue;
 					if(m_layerBreakFileID == file.FileId)
 					{
 						if(m_layerBreakIsPTS)
@@ -181,7 +181,7 @@ namespace FileAllocator
 				for(int i = 0; i < m_files.Count; i++)
 				{
 					file = (CBaseFile)m_files[i];
-					if(file.FileType == 1)	continue;
+					if(file.FileType == (int)CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY)	continue;
 					if(m_layerBreakFileID == file.FileId)
 					{
 						bIsAfterBreak = true;
@@ -200,7 +200,7 @@ namespace FileAllocator
 			item = new CCPExtentItem();
 			item.file		= file;
 			item.LSN		= LBN2LSN(ex.LBN);
-			item.BlockCount = (uint)ex.ExtentSector;
+			item.BlockCount = ex.ExtentSector;
 			return item;
 		}
 
@@ -211,7 +211,7 @@ namespace FileAllocator
 		{
 			uint	i;
 			bool	bRet		= true;
-			bool	bAfterBreak	= false;
+			bool	bValid		= false;
 
 			byte[]	valid		= new byte[18];		valid.Initialize();
 			byte[]	pad			= new byte[18];		pad.Initialize();
@@ -222,15 +222,15 @@ namespace FileAllocator
 			for(i = 0; i < m_sectorCount; i++)
 			{
 				// コントローラ層0で、M2TS-encryptを気にする必要のない箇所は、encrypt処理外。Bug7654.
-				bAfterBreak = false;
+				bValid = false;
 				pItem = GetSectorExtentItem(i+m_offsetLSN);
 				if (pItem != null && pItem.file.CpsUnitNo >0 && String.Compare(pItem.file.FileExt, ".m2ts", true)==0 )
-					bAfterBreak = true;
+					bValid = true;
 
-				bRet = Write(bAfterBreak ? valid : pad);
+				bRet = Write(bValid ? valid : pad);
 				if(bRet == false)		break;
 
-				m_pAllocThread.ProgressNoticeFile(0, (uint)i, m_sectorCount, m_path); //bug7489
+				m_pAllocThread.ProgressNoticeFile(0, i, m_sectorCount, m_path); //bug7489
 				if(m_pAllocThread.IsAborted())
 				{
 					m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_ALLOCATE_ABORTED, this);

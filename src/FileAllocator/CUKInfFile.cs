@@ -77,8 +77,7 @@ namespace FileAllocator
 
         public ushort GetCPSUnitCount()
         {
-            ushort val =  m_NumOfCPSUnit;
-            return val;
+            return m_NumOfCPSUnit;
         }
 
     }

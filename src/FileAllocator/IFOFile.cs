@@ -44,8 +44,6 @@ namespace FileAllocator
 		{
 			bool iRet = true;
 
-			Exception ex = null;
-
 			if (!m_bIsRead)
 			{
 				iRet = Open();
@@ -64,21 +62,17 @@ namespace FileAllocator
 							  ((m_data.uiTSRecRate & 0x00ff0000) >> 8) |
 							  ((m_data.uiTSRecRate & 0x0000ff00) << 8) |
 							  ((m_data.uiTSRecRate & 0x000000ff) << 24);
-					m_data.uiTSRecRate = m_data.uiTSRecRate;
 
 					m_data.uiNumSourcePackets = ((m_data.uiNumSourcePackets & 0xff000000) >> 24) |
 							     ((m_data.uiNumSourcePackets & 0x00ff0000) >> 8) |
 							     ((m_data.uiNumSourcePackets & 0x0000ff00) << 8) |
 							     ((m_data.uiNumSourcePackets & 0x000000ff) << 24);
-					m_data.uiNumSourcePackets = m_data.uiNumSourcePackets;
 
 					closeDB();
 					m_bIsRead = true;
 				}
-				catch (Exception e)
+				catch (Exception)
 				{
-					ex = e;
-					ex = ex;
 					closeDB();
 					iRet = false;
 				}
@@ -121,8 +115,6 @@ namespace FileAllocator
 		{
 			bool iRet = true;
 
-			Exception ex = null;
-
 			iRet = Open();
 			if (!iRet)
 			{
@@ -135,10 +127,8 @@ namespace FileAllocator
 				closeDB();
 				convert(ref pData);
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				ex = e;
-				ex = ex;
 				closeDB();
 				iRet = false;
 			}
@@ -268,8 +258,6 @@ namespace FileAllocator
 		{
 			bool iRet = true;
 
-			Exception ex = null;
-
 			try
 			{
 				if (readRecord() != m_uiRecordSize)
@@ -279,10 +267,8 @@ namespace FileAllocator
 				}
 				convert(ref pData);
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				ex = e;
-				ex = ex;
 				iRet = false;
 			}
 
@@ -346,15 +332,13 @@ namespace FileAllocator
 			m_uiRecordSize = uiRecordSize;
 			if (m_uiRecordSize != 0)
 			{
-				byte[] numArray1 = new byte[m_uiRecordSize];
-				numArray1.Initialize();
-                m_recBuff = numArray1;
+				m_recBuff = new byte[m_uiRecordSize];
+				m_recBuff.Initialize();
 			}
 			if (fileType == FileType.FileType_cpi)
 			{
-				byte[] numArray = new byte[4096];
-				numArray.Initialize();
-				m_readBuff = numArray;
+				m_readBuff = new byte[4096];
+				m_readBuff.Initialize();
 			}
 		}
 
@@ -362,8 +346,6 @@ namespace FileAllocator
 		protected bool openDB(string pFileName)
 		{
 			bool iRet = true;
-
-			Exception ex = null;
 
 			try
 			{
@@ -398,11 +380,8 @@ namespace FileAllocator
 					}
 				}
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				ex = e;
-				ex = ex;
-
 				iRet = false;
 			}
 
@@ -467,30 +446,30 @@ namespace FileAllocator
 		protected UInt64 get_bit(UInt64 start_bit, UInt64 bit_length)
 		{
 			UInt64				bit = 0;
-			UInt64				bity;
-			byte				bitx;
+			UInt64				byteIndex;
+			byte				bitMask;
 			UInt64				i;
 
-			bity = (UInt64)(m_uiRecordSize - 1) - start_bit / 8;
-			bitx = (byte)(1 << (int)(start_bit % 8));
+			byteIndex = (UInt64)(m_uiRecordSize - 1) - start_bit / 8;
+			bitMask = (byte)(1 << (int)(start_bit % 8));
 			bit = 0;
 			for (i = 0; i < bit_length; i++)
 			{
 				bit = bit << 1;
 
-				if ((m_recBuff[bity] & bitx) != 0)
+				if ((m_recBuff[byteIndex] & bitMask) != 0)
 				{
 					bit |= 1;
 				}
 
-				if (bitx == 1)
+				if (bitMask == 1)
 				{
-					bitx = 0x80;
-					bity++;
+					bitMask = 0x80;
+					byteIndex++;
 				}
 				else
 				{
-					bitx = (byte)(bitx >> 1);
+					bitMask = (byte)(bitMask >> 1);
 				}
 			}
 
