@@ -44,8 +44,7 @@ namespace FSComp
 		[return: MarshalAs(UnmanagedType.U1)]
 		public virtual bool IsAborted()
 		{
-			bool retbool = m_abort;
-			return retbool;
+			return m_abort;
 		}
 
 
@@ -60,16 +59,14 @@ namespace FSComp
 		[return: MarshalAs(UnmanagedType.U1)]
 		public virtual bool IsEnd()
 		{
-			bool retbool = m_end;
-			return retbool;
+			return m_end;
 		}
 
 
 		//処理番号を取得する
 		public virtual int GetProgNo()
 		{
-			int progNo = m_progNo;
-			return progNo;
+			return m_progNo;
 		}
 
 

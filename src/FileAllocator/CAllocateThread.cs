@@ -144,7 +144,6 @@ namespace FileAllocator
 		{
 			uint					i, j, k;
 			bool					bRet;
-			Exception 				exception = null;
 			
 			//関数ポインタを登録する
 			i = 0;
@@ -165,9 +164,7 @@ namespace FileAllocator
 
 			catch(Exception oException)
 			{
-				exception = oException;
-				
-				m_pError.SetExceptionError(exception.Message);
+				m_pError.SetExceptionError(oException.Message);
 				m_pNotice.End();
 				m_pNotice.EndNotice(2);
 				return;
@@ -240,11 +237,7 @@ namespace FileAllocator
 			[return: MarshalAs(UnmanagedType.U1)]
 			public bool IsAborted()
 			{
-				bool retbool;
-
-				retbool = m_pNotice.IsAborted();
-				
-				return retbool;
+				return m_pNotice.IsAborted();
 			}
 
 
@@ -313,8 +306,6 @@ namespace FileAllocator
 			[return: MarshalAs(UnmanagedType.U1)]
 			private bool Allocate()
 			{
-				MuxCommon.MuxApplicationException	exAllocateBuf = null;
-				
 				//ファイルを割り当てる
 				try
 				{
@@ -325,8 +316,7 @@ namespace FileAllocator
 				}
 				catch(MuxCommon.MuxApplicationException exApp)
 				{
-					exAllocateBuf = exApp;
-					SetErrorInfo(exAllocateBuf);
+					SetErrorInfo(exApp);
 					return false;
 				}
 				
@@ -417,7 +407,6 @@ namespace FileAllocator
 				string					pMdcImagePath	= null;
 				string					pMdcImagePath0	= null;
 				string					pMdcImagePath1	= null;
-				bool					result;
 				
 				pImagePath = null;
 				pImagePath0 = null;
@@ -443,9 +432,7 @@ namespace FileAllocator
 					pMdcImagePath1 = m_pFsDescriptor.FS_OutputFilename[0].MDC_IMAGE_1;			
 				}
 
-				result = m_pAllocator.CreateUdfXml(m_pUdfXml, pImagePath, pMdcImagePath, pImagePath0, pMdcImagePath0, pImagePath1, pMdcImagePath1);
-
-				return result;
+				return m_pAllocator.CreateUdfXml(m_pUdfXml, pImagePath, pMdcImagePath, pImagePath0, pMdcImagePath0, pImagePath1, pMdcImagePath1);
 			}
 			
 			
@@ -460,9 +447,7 @@ namespace FileAllocator
 				row = m_pFsDescriptor.FSDescriptor[0];
 
 				if ( !row.IsCommon_date_timeNull() ) {
-					DateTime datetime;
-					datetime = row.Common_date_time;
-					m_pAllocator.CommonDate = datetime;
+					m_pAllocator.CommonDate = row.Common_date_time;
 				}
 			}
 
@@ -546,10 +531,10 @@ namespace FileAllocator
 						}
 						
 						// 順次記録ユニットの基本情報の収集
-						byFileType = 1;		//順次記録ファイル
+						byFileType = (byte)CAllocator.AllocType.TYPE_NORMAL;		//順次記録ファイル
 						if ( (!pSeqRows.IsTypeNull()) &&
 							 ( string.Compare( pSeqRows.Type, "BS", true ) == 0 ) ) {
-							byFileType = 5;	//順次記録ファイル（BS）
+							byFileType = (byte)CAllocator.AllocType.TYPE_BROWSABLE;	//順次記録ファイル（BS）
 						}
 
 						if ( !m_pAllocator.AddPhysicalFileGroup( byFileType, pSeqFileRows.Length, pnSeqFileArray ) ){
@@ -579,9 +564,9 @@ namespace FileAllocator
 						}
 
 						//ファイルタイプを決定する
-						byFileType = 4;		//配置記録ファイル
+						byFileType = (byte)CAllocator.AllocType.TYPE_INTERLEAVE;		//配置記録ファイル
 						if (IsSeamlessAngleChange(pInvRows)) {
-							byFileType = 3;	//配置記録ファイル（シームレスアングル変更）
+							byFileType = (byte)CAllocator.AllocType.TYPE_PANORAMA;	//配置記録ファイル（シームレスアングル変更）
 						}
 									
 						if( !m_pAllocator.AddPhysicalFileGroup( byFileType, pInvFileRows.Length, pnInvFileArray ) ){
@@ -629,11 +614,11 @@ namespace FileAllocator
 		    	case 0:	//順次記録ユニット
 					for( i = 0; i < pRows.Length; i++ ){
 						seqRow = pRows[i] as NewDataSet.Sequence_File_IDRow;
-						if( iPre == (int)seqRow.Seq_ID ){
+						if( iPre == seqRow.Seq_ID ){
 							pWork = String.Format("Seq_ID overlaps. ID={0}",seqRow.Seq_ID);
 							break;
 						} else {
-							iPre = (int)seqRow.Seq_ID;
+							iPre = seqRow.Seq_ID;
 						}
 					}
 					break;
@@ -641,11 +626,11 @@ namespace FileAllocator
 				case 1:	//配置記録ユニット
 					for( i = 0; i < pRows.Length; i++ ){
 						invRow = pRows[i] as NewDataSet.Interleaved_File_IDRow;
-						if( iPre == (int)invRow.Seq_ID ){
+						if( iPre == invRow.Seq_ID ){
 							pWork = String.Format("Seq_ID overlaps. ID={0}",invRow.Seq_ID);
 							break;
 						} else {
-							iPre = (int)invRow.Seq_ID;
+							iPre = invRow.Seq_ID;
 						}
 					}
 					break;
@@ -833,9 +818,7 @@ namespace FileAllocator
 				volumeRow = m_pFsDescriptor.Volume[0];
 			
 				if( volumeRow.IsRecording_date_timeNull() == false) {
-					DateTime datetime;
-					datetime = volumeRow.Recording_date_time;
-					m_pAllocator.SetRecordingDate(datetime);
+					m_pAllocator.SetRecordingDate(volumeRow.Recording_date_time);
 				}
 			
 			
@@ -937,7 +920,7 @@ namespace FileAllocator
 			[return: MarshalAs(UnmanagedType.U1)]
 			private bool SetMetadataMirrorPos()
 			{
-				int							i;
+				int							nMirrorBeforeID;
 				NewDataSet.Metadata_mirrorRow	pData = null;	//スキーマからメタデータミラーファイルに対応するテーブルデータ
 
 				//Metadata mirrorが登録されてない場合は正常終了
@@ -947,15 +930,15 @@ namespace FileAllocator
 
 				//Metadata mirror情報取得
 				pData = m_pFsDescriptor.Metadata_mirror[0];
-				i = pData.mirror_before_File_ID;
-				if (!m_pAllocator.IsMirrorBeforeOK((uint)i)) {
+				nMirrorBeforeID = pData.mirror_before_File_ID;
+				if (!m_pAllocator.IsMirrorBeforeOK((uint)nMirrorBeforeID)) {
 					//Metadata mirrorが指定されてた時に
 					//Metadata mirrorを挿入出来ない場合は失敗
 					return false;
 				} else {
 					//Metadata mirrorが挿入でき成功
 					m_pAllocator.IsMirrorSpec = true;
-					m_pAllocator.MirrorBeforeID = i;
+					m_pAllocator.MirrorBeforeID = nMirrorBeforeID;
 					return true;
 				}
 			}

@@ -133,8 +133,7 @@ namespace FileAllocator
 
 		public string[] GetErrorList()
 		{
-			string[] pErrorStr = null;
-			pErrorStr = new string[6];
+			string[] pErrorStr = new string[6];
 			for (int i = 0; i < pErrorStr.Length; i++)
 				pErrorStr[i] = "";
 

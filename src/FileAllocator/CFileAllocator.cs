@@ -30,8 +30,6 @@ namespace FileAllocator
         [return: MarshalAs(UnmanagedType.U1)]
         public bool Init(string pFSDescriptorXml, string pUdfXml)
 		{
-			int				iRet;
-
 			if (m_bInitDone)
 			{
 				m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_INIT_DONE, this);
@@ -53,9 +51,8 @@ namespace FileAllocator
 			m_pUdfXml = pUdfXml;
 
 			m_bInitDone = true;
-			iRet = 1;
 
-			return (iRet != 0);
+			return true;
 		}
 
 		public void SetDriveType(MuxDriveType type)
@@ -66,7 +63,6 @@ namespace FileAllocator
         [return: MarshalAs(UnmanagedType.U1)]
         public bool Allocate(CNotice pNotice,[MarshalAs(UnmanagedType.U1)]  bool bThread)
 		{
-			int iRet;
 			CAllocateThread pThread = null;
 
 			if (!m_bInitDone)
@@ -107,30 +103,22 @@ namespace FileAllocator
 
 			pThread = null;
 
-			iRet = 1;
-
-			return (iRet != 0);
+			return true;
 		}
 
 		public string GetLastError()
 		{
-			string pError = m_pError.GetLastErrorDescription();
-
-			return pError;
+			return m_pError.GetLastErrorDescription();
 		}
 
 		public int GetLastErrorCode()
 		{
-			int iError = m_pError.GetLastError();
-
-			return iError;
+			return m_pError.GetLastError();
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool Pause([MarshalAs(UnmanagedType.U1)] bool bPause)
 		{
-			int iRet;
-
 			if (m_pThread == null)
 			{
 				m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_NOT_ALLOCATE_START, this);
@@ -149,9 +137,7 @@ namespace FileAllocator
 				m_pThread.Resume();
 			}
 
-			iRet = 1;
-
-			return (iRet != 0);
+			return true;
 		}
 	}
 }

@@ -134,7 +134,7 @@ namespace FileAllocator {
 			} else {
 				uint nLayerBreakSPN;
 				long nLayerOverFirstOffset;
-				uint nFx, eX, entryX, exitX;
+				uint nBreakLBN, nRangeMax, nBreakPts, nRangeMin;
 				// CPIリストの取得有無
 				int nCpiList = GetCpiList();
 				if (nCpiList <= 0) {
@@ -161,16 +161,16 @@ namespace FileAllocator {
 
 						// Specified range check
 						if (m_nRange > 0) {
-							entryX = SpnToPts(nLayerBreakSPN);
-							exitX = 0;
+							nBreakPts = SpnToPts(nLayerBreakSPN);
+							nRangeMin = 0;
 
 							if (m_nLayerBreak_Pts > m_nRange / 2) {
-								exitX = m_nLayerBreak_Pts - m_nRange / 2;
+								nRangeMin = m_nLayerBreak_Pts - m_nRange / 2;
 							}
 
-							eX = m_nLayerBreak_Pts + m_nRange / 2;
+							nRangeMax = m_nLayerBreak_Pts + m_nRange / 2;
 
-							if (entryX < exitX || entryX > eX) {
+							if (nBreakPts < nRangeMin || nBreakPts > nRangeMax) {
 								m_pError.SetErrorList(
 									CErrorDetail.FileAllocatorErrorCode.STS_ALLOCATE_FAIL,
 									this,
@@ -206,16 +206,16 @@ namespace FileAllocator {
 								//
 								// byte -> lbn
 								//
-								nFx = (uint)(nLayerOverFirstOffset / 2048);
+								nBreakLBN = (uint)(nLayerOverFirstOffset / 2048);
 
 								if (nLayerOverFirstOffset % 2048 != 0) {
-									nFx = nFx + 1;
+									nBreakLBN = nBreakLBN + 1;
 								}
 
 								//
 								// Allocate blocks (Layer0's size is over 192KB)
 								//
-								if (!CreateExtent(nFx)) {
+								if (!CreateExtent(nBreakLBN)) {
 									// error
 									flg = false;
 								} else {
@@ -334,7 +334,7 @@ namespace FileAllocator {
 		private uint GetSpn(string pCpiName, uint nPTS, ref uint nDiff) {
 			CIMF_cpi pCpi = null;
 
-			uint nPrevSpn, nCurrSpn, nPrevOffset;
+			uint nPrevSpn, nCurrPts, nPrevOffset;
 			IMFData_CPI sRec;
 
 			sRec = new IMFData_CPI();
@@ -351,15 +351,15 @@ namespace FileAllocator {
 
 			nPrevOffset = 0;
 
-			nCurrSpn = 0;
-			nPrevSpn = nCurrSpn;
+			nCurrPts = 0;
+			nPrevSpn = 0;
 
 			while (pCpi.ReadRecord(ref sRec)) {
-				nCurrSpn = (uint)((sRec.uiPTS >> 1) & 0x7fffffff);
+				nCurrPts = (uint)((sRec.uiPTS >> 1) & 0x7fffffff);
 
-				if (nPTS <= nCurrSpn) {
+				if (nPTS <= nCurrPts) {
 					nPrevOffset = nPrevSpn;
-					nDiff = nCurrSpn - nPTS;
+					nDiff = nCurrPts - nPTS;
 					break;
 				}
 
@@ -447,27 +447,27 @@ namespace FileAllocator {
 
 			//== LBN計算 ==
 			for (int i = 0; i < pLen.Length; i++) {
-				uint bt, lbn;
-				long tl = pLen[i];
+				uint nExtBytes, lbn;
+				long nRemain = pLen[i];
 
-				while (tl > 0) {
+				while (nRemain > 0) {
 					int nExtSize;
 
-					if (1073676288L < tl) {	// over
+					if (1073676288L < nRemain) {	// over
 						nExtSize = 1073676288;
 					} else {
-						nExtSize = (int)tl;
+						nExtSize = (int)nRemain;
 					}
 
-					bt = (uint)nExtSize;
-					lbn = bt / 2048;
+					nExtBytes = (uint)nExtSize;
+					lbn = nExtBytes / 2048;
 
-					if (bt % 2048 != 0) {
+					if (nExtBytes % 2048 != 0) {
 						lbn = lbn + 1;
 					}
 
 					//== エクステント要求 ==
-					if (!m_pFile.AddExtent((byte)i, m_nLBN, bt, lbn)) {
+					if (!m_pFile.AddExtent((byte)i, m_nLBN, nExtBytes, lbn)) {
 						m_pError.SetErrorList(
 							CErrorDetail.FileAllocatorErrorCode.STS_ALLOCATE_FAIL,
 							this,
@@ -479,7 +479,7 @@ namespace FileAllocator {
 						return false;
 					}
 
-					tl = tl - bt;
+					nRemain = nRemain - nExtBytes;
 					m_nLBN = m_nLBN + lbn;
 				}
 

@@ -62,8 +62,7 @@ namespace FileAllocator
 		// 最終エラー情報を取得する
 		public String GetLastError()
 		{
-			string strError = m_pError.GetLastErrorDescription();
-			return strError;
+			return m_pError.GetLastErrorDescription();
 		}
 
 		// 配置クラスへの参照を設定する
@@ -120,8 +119,7 @@ namespace FileAllocator
 		// ファイルの格納数を取得する
 		public int GetFileCount()
 		{
-			int nCount = m_pFileList.Count;
-			return nCount;
+			return m_pFileList.Count;
 		}
 
 		// エクステントリストを再算出する
@@ -130,7 +128,7 @@ namespace FileAllocator
 		{
 			int i;
 			long nSize;
-			uint nNumOfSector;
+			uint nLBN;
 			uint nEXTNumOfSector;
 			int j;
 			CMultiAngleFileInfo pFileInfo = null;
@@ -148,7 +146,7 @@ namespace FileAllocator
 			}
 
 			// エクステント順にsetupする
-			nNumOfSector = m_nLBN;
+			nLBN = m_nLBN;
 			int nMaxExt = GetMaxExtentCount();
 			for (j = 0; j < nMaxExt; j++) {
 				for (i = 0; i < nFiles; i++) {
@@ -159,7 +157,7 @@ namespace FileAllocator
 					}
 					nSize = pExt.m_nSize * 192u;
 					while (nSize > 0) {
-						uint nFileSize;
+						uint nExtSize;
 						if (1073676288L < nSize)
 						{
 							nEXTNumOfSector = 1073676288;
@@ -168,19 +166,19 @@ namespace FileAllocator
 						{
 							nEXTNumOfSector = (uint)nSize;
 						}
-						nFileSize = nEXTNumOfSector;
-						nEXTNumOfSector = nFileSize / 2048u;
-						if ((nFileSize % 2048u) != 0)
+						nExtSize = nEXTNumOfSector;
+						nEXTNumOfSector = nExtSize / 2048u;
+						if ((nExtSize % 2048u) != 0)
 						{
 							nEXTNumOfSector++;
 						}
-						pFileInfo.m_pFile.AddExtent(m_nLayer, nNumOfSector, nFileSize, nEXTNumOfSector);
-						nNumOfSector += nEXTNumOfSector;
-						nSize -= (long)nFileSize;
+						pFileInfo.m_pFile.AddExtent(m_nLayer, nLBN, nExtSize, nEXTNumOfSector);
+						nLBN += nEXTNumOfSector;
+						nSize -= (long)nExtSize;
 					}
 				}
 			}
-			m_nLBN = nNumOfSector;
+			m_nLBN = nLBN;
 			bResult = true;
 
 			return bResult;
@@ -189,14 +187,12 @@ namespace FileAllocator
 		// エクステントリスト後端のLBNを取得する
 		public uint GetLastLBN()
 		{
-			uint nLBN = m_nLBN;
-			return nLBN;
+			return m_nLBN;
 		}
 
 		public byte GetLayerNo()
 		{
-			byte nLayer = m_nLayer;
-			return nLayer;
+			return m_nLayer;
 		}
 
 		private int ReadExtentInfo(CMultiAngleFileInfo pFile)
@@ -206,7 +202,6 @@ namespace FileAllocator
 			BinaryReader pReader;
 			FileStream pStrm;
 			String strPath;
-			Exception exp;
 			String strErr = null;
 			int nRet;
 
@@ -215,7 +210,6 @@ namespace FileAllocator
 			pReader = null;
 			pExt = null;
 			strErr = null;
-			exp = null;
 
 			if (pFile.m_pFile.ImfFolder == null) {
 				strErr = "TS_Intermediatefile_dir is not specified.";
@@ -234,8 +228,8 @@ namespace FileAllocator
 					nLength = nLength - 10;
 					while (nLength > 0) {
 						pExt = new CMultiAngleExtent();
-						pExt.m_nStart = (uint)pReader.ReadUInt32();
-						pExt.m_nSize = (uint)pReader.ReadUInt32();
+						pExt.m_nStart = pReader.ReadUInt32();
+						pExt.m_nSize = pReader.ReadUInt32();
 						// ビッグエンディアンをリトルエンディアンに
 						pExt.m_nStart = ((pExt.m_nStart & 0xff000000) >> 24) |
 										((pExt.m_nStart & 0x00ff0000) >> 8) |
@@ -261,8 +255,7 @@ namespace FileAllocator
 					}
 					nRet = pFile.m_pExtentList.Count;
 				} catch (Exception ex) {
-					exp = ex;
-					m_pError.SetExceptionError(exp.Message);
+					m_pError.SetExceptionError(ex.Message);
 					SetErrorInfo(MuxCommon.MuxStatusCode.ERROR_ALLOCATE, m_pError.GetErrorList());
 					nRet = 0;
 				}

@@ -102,7 +102,7 @@ namespace FileAllocator
 					nGoukei = nLast;
 				}
 				uint nSector = (uint)(nGoukei / 2048L);
-				pExt = new CExtent((byte)m_nLayer, 0, 0, 0);
+				pExt = new CExtent(m_nLayer, 0, 0, 0);
 				pExt.ExtentLength = (uint)nGoukei;
 				pExt.ExtentSector = nSector;
 				m_pExtList.Add(pExt);

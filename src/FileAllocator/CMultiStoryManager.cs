@@ -47,8 +47,7 @@ namespace FileAllocator
 		/// <returns>Error Description</returns>
 		public string GetLastError()
 		{
-			string strErr = m_pError.GetLastErrorDescription();
-			return strErr;
+			return m_pError.GetLastErrorDescription();
 		}
 		/// <summary>
 		/// Setter
@@ -160,7 +159,7 @@ namespace FileAllocator
 			else
 			{
 				int part;
-				for (part=1+1; ; part++)
+				for (part=2; ; part++)
 				{
 					int rc = DoInterleave(part);
 					if (rc == 1)
@@ -201,8 +200,7 @@ namespace FileAllocator
 		/// <returns>Last LBN</returns>
 		public uint GetLastLBN()
 		{
-			uint lbn = m_nLBN;
-			return lbn;
+			return m_nLBN;
 		}
 		/// <summary>
 		/// Layer number Acquisition
@@ -210,8 +208,7 @@ namespace FileAllocator
 		/// <returns>Layer No.</returns>
 		public byte GetLayerNo()
 		{
-			byte ly = m_nLayer;
-			return ly;
+			return m_nLayer;
 		}
 
 		private CMultiStoryFileInfo GetFile(int nIdx)
@@ -230,8 +227,7 @@ namespace FileAllocator
 		}
 		private int GetFileCount()
 		{
-			int cnt = m_pFileList.Count;
-			return cnt;
+			return m_pFileList.Count;
 		}
 
 		/// <summary>
@@ -484,21 +480,21 @@ namespace FileAllocator
 		{
 			CAllocationFile pAccess = null;
 			int fw;
-			ArrayList accessFile = null;
+			ArrayList fromIDs = null;
 			long result;
 			CSeamlessExtentSize pCalc = null;
 			string err = null;
 
-			accessFile = m_pScUnit.GetFromIDs(pInfo.m_pFile.FileId);
-			if (accessFile == null)
+			fromIDs = m_pScUnit.GetFromIDs(pInfo.m_pFile.FileId);
+			if (fromIDs == null)
 			{
 				return true;
 			}
 			uint crrLBN = pInfo.GetTopLBN();
 
-			for (fw=0; fw<accessFile.Count; fw++)
+			for (fw=0; fw<fromIDs.Count; fw++)
 			{
-				pAccess = m_pAlloc.FindFile(Convert.ToUInt32(accessFile[fw]));
+				pAccess = m_pAlloc.FindFile(Convert.ToUInt32(fromIDs[fw]));
 				if (pAccess == null)
 				{
 					continue;
@@ -507,7 +503,7 @@ namespace FileAllocator
 				uint prevLBN = pAccess.GetLastLBN();
 				uint jump = (uint)Math.Abs((int)(crrLBN - prevLBN));
 
-				bool chkLayer = m_pScUnit.IsLayerOver(Convert.ToUInt32(accessFile[fw]), pInfo.m_pFile.FileId);
+				bool chkLayer = m_pScUnit.IsLayerOver(Convert.ToUInt32(fromIDs[fw]), pInfo.m_pFile.FileId);
 				pCalc = new CSeamlessExtentSize(pAccess.RecRate, jump, chkLayer, m_driveType);
 				result =pCalc.CalcMinSize();
 				if (result <= 0)
@@ -662,7 +658,7 @@ namespace FileAllocator
 			}
 			if (!CheckMinExtentSize())
 			{
-				return ~0;
+				return -1;
 			}
 			return 0;	/// Success
 		}

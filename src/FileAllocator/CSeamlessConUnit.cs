@@ -26,8 +26,7 @@ namespace FileAllocator
 
         public string GetLastError()
         {
-            string s = m_pError.GetLastErrorDescription();
-            return s;
+            return m_pError.GetLastErrorDescription();
         }
 
         public int ReadFromFsDesc()
@@ -67,8 +66,7 @@ namespace FileAllocator
 
         public int GetPrevIDCount()
         {
-            int nCount = m_pList.Count;
-            return nCount;
+            return m_pList.Count;
         }
 
         public int GetCurIDCount(int nPrevIdx)
@@ -147,10 +145,10 @@ namespace FileAllocator
             int i, j;
 
             CSeamlessConData pData = null;
-            ArrayList nFromID = null;
+            ArrayList pFromIDs = null;
 
             pData = null;
-            nFromID = new ArrayList();
+            pFromIDs = new ArrayList();
 
             int nPrevCount = GetPrevIDCount();
             for (i = 0; i < nPrevCount; i++)
@@ -165,12 +163,12 @@ namespace FileAllocator
                         continue;
                     }
 
-                    nFromID.Add(pData.m_nID);
+                    pFromIDs.Add(pData.m_nID);
                     break;
                 }
             }
 
-            return nFromID;
+            return pFromIDs;
         }
 
         public bool IsLayerOver(uint nFromID, uint nToID)
