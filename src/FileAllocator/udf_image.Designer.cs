@@ -77,12 +77,9 @@ namespace FileAllocator {
         private global::System.Data.DataRelation relationUID_mapping_data_UID_mapping_data_extent;
 
         protected udf_image(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) {
-            global::System.Data.DataSet ds = null;
-            global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = null;
-
             string strSchema = ((string)(info.GetValue("XmlSchema", typeof(string))));
             if ((strSchema != null)) {
-                ds = new global::System.Data.DataSet();
+                global::System.Data.DataSet ds = new global::System.Data.DataSet();
                 global::System.Xml.XmlTextReader schemaReader = new global::System.Xml.XmlTextReader(new global::System.IO.StringReader(strSchema));
                 schemaReader.XmlResolver = null;
                 ds.ReadXmlSchema(schemaReader);
@@ -171,15 +168,14 @@ namespace FileAllocator {
                 this.InitClass();
             }
             this.GetSerializationData(info, context);
-            schemaChangedHandler = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
+            global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
             base.Tables.CollectionChanged += schemaChangedHandler;
             base.Relations.CollectionChanged += schemaChangedHandler;
         }
         
         public udf_image() {
-            global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = null;
             this.InitClass();
-            schemaChangedHandler = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
+            global::System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new global::System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
             base.Tables.CollectionChanged += schemaChangedHandler;
             base.Relations.CollectionChanged += schemaChangedHandler;
         }
@@ -393,10 +389,8 @@ namespace FileAllocator {
         }
         
         protected override void ReadXmlSerializable(global::System.Xml.XmlReader reader) {
-            global::System.Data.DataSet ds = null;
-
             this.Reset();
-            ds = new global::System.Data.DataSet();
+            global::System.Data.DataSet ds = new global::System.Data.DataSet();
             ds.ReadXml(reader);
             if ((ds.Tables["volume"] != null)) {
                 base.Tables.Add(new volumeDataTable(ds.Tables["volume"]));
@@ -481,8 +475,7 @@ namespace FileAllocator {
         }
         
         protected override global::System.Xml.Schema.XmlSchema GetSchemaSerializable() {
-            global::System.IO.MemoryStream stream = null;
-            stream = new global::System.IO.MemoryStream();
+            global::System.IO.MemoryStream stream = new global::System.IO.MemoryStream();
             this.WriteXmlSchema(new global::System.Xml.XmlTextWriter(stream, null));
             stream.Position = 0L;
             return global::System.Xml.Schema.XmlSchema.Read(new global::System.Xml.XmlTextReader(stream), null);

@@ -39,9 +39,8 @@ namespace FileAllocator {
                 this.tablelogical_dir_struct = ((logical_dir_structDataTable)(this.Table));
             }
             
-            public @directoryRow[] GetdirectoryRows() {
-                @directoryRow[] returnValue = ((@directoryRow[])(this.GetChildRows(this.Table.ChildRelations["logical_dir_struct_directory"])));
-                return returnValue;
+            public directoryRow[] GetdirectoryRows() {
+                return ((directoryRow[])(this.GetChildRows(this.Table.ChildRelations["logical_dir_struct_directory"])));
             }
         }
         
@@ -96,8 +95,7 @@ namespace FileAllocator {
             }
             
             public file_entryRow[] Getfile_entryRows() {
-                file_entryRow[] returnValue = ((file_entryRow[])(this.GetChildRows(this.Table.ChildRelations["directory_file_entry"])));
-                return returnValue;
+                return ((file_entryRow[])(this.GetChildRows(this.Table.ChildRelations["directory_file_entry"])));
             }
         }
         
@@ -187,8 +185,7 @@ namespace FileAllocator {
             }
             
             public fileRow[] GetfileRows() {
-                fileRow[] returnValue = ((fileRow[])(this.GetChildRows(this.Table.ChildRelations["physical_dir_struct_file"])));
-                return returnValue;
+                return ((fileRow[])(this.GetChildRows(this.Table.ChildRelations["physical_dir_struct_file"])));
             }
         }
         
@@ -252,8 +249,7 @@ namespace FileAllocator {
             }
             
             public file_extentRow[] Getfile_extentRows() {
-                file_extentRow[] returnValue = ((file_extentRow[])(this.GetChildRows(this.Table.ChildRelations["file_file_extent"])));
-                return returnValue;
+                return ((file_extentRow[])(this.GetChildRows(this.Table.ChildRelations["file_file_extent"])));
             }
         }
         
@@ -398,8 +394,7 @@ namespace FileAllocator {
             }
             
             public metadata_extentRow[] Getmetadata_extentRows() {
-                metadata_extentRow[] returnValue = ((metadata_extentRow[])(this.GetChildRows(this.Table.ChildRelations["metadata_metadata_extent"])));
-                return returnValue;
+                return ((metadata_extentRow[])(this.GetChildRows(this.Table.ChildRelations["metadata_metadata_extent"])));
             }
         }
         
@@ -502,8 +497,7 @@ namespace FileAllocator {
             }
             
             public metadata_mirror_extentRow[] Getmetadata_mirror_extentRows() {
-                metadata_mirror_extentRow[] returnValue = ((metadata_mirror_extentRow[])(this.GetChildRows(this.Table.ChildRelations["metadata_mirror_metadata_mirror_extent"])));
-                return returnValue;
+                return ((metadata_mirror_extentRow[])(this.GetChildRows(this.Table.ChildRelations["metadata_mirror_metadata_mirror_extent"])));
             }
         }
         
@@ -600,8 +594,7 @@ namespace FileAllocator {
             }
             
             public named_streamRow[] Getnamed_streamRows() {
-                named_streamRow[] returnValue = ((named_streamRow[])(this.GetChildRows(this.Table.ChildRelations["named_streams_named_stream"])));
-                return returnValue;
+                return ((named_streamRow[])(this.GetChildRows(this.Table.ChildRelations["named_streams_named_stream"])));
             }
         }
         
@@ -908,8 +901,7 @@ namespace FileAllocator {
             }
             
             public UID_mapping_data_extentRow[] GetUID_mapping_data_extentRows() {
-                UID_mapping_data_extentRow[] returnValue = ((UID_mapping_data_extentRow[])(this.GetChildRows(this.Table.ChildRelations["UID_mapping_data_UID_mapping_data_extent"])));
-                return returnValue;
+                return ((UID_mapping_data_extentRow[])(this.GetChildRows(this.Table.ChildRelations["UID_mapping_data_UID_mapping_data_extent"])));
             }
         }
         
