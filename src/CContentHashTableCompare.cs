@@ -7,14 +7,13 @@ public class CContentHashTableCompare : IComparer
 	{
 		int	iRet;
 
-		FileAllocator.CContentHashItem tmp_A = x as FileAllocator.CContentHashItem;
-		FileAllocator.CContentHashItem tmp_B = y as FileAllocator.CContentHashItem;
+		FileAllocator.CContentHashItem item1 = x as FileAllocator.CContentHashItem;
+		FileAllocator.CContentHashItem item2 = y as FileAllocator.CContentHashItem;
 
-		iRet = 0;
-		iRet = tmp_A.LayerNo - tmp_B.LayerNo;
+		iRet = item1.LayerNo - item2.LayerNo;
 		if (iRet == 0)
 		{
-			iRet = (int)(tmp_A.ClipNo - tmp_B.ClipNo);
+			iRet = (int)(item1.ClipNo - item2.ClipNo);
 		}
 
 		return iRet;

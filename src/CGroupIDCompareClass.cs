@@ -29,8 +29,8 @@ public class CGroupIDCompareClass : IComparer
 		
 		item1 	= (FileAllocator.CGroupSortItem)x;
 		item2 	= (FileAllocator.CGroupSortItem)y;
-		iGroup1  = (int)item1.m_nGroup;
-		iGroup2  = (int)item2.m_nGroup;
+		iGroup1  = item1.m_nGroup;
+		iGroup2  = item2.m_nGroup;
 
 		if (m_desc)
 		{

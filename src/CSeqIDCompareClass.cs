@@ -36,8 +36,8 @@ public class CSeqIDCompareClass : IComparer
 		{
 			sfird1	= (FileAllocator.NewDataSet.Sequence_File_IDRow)x;
 			sfird2	= (FileAllocator.NewDataSet.Sequence_File_IDRow)y;
-			iSeq1   = (int)sfird1.Seq_ID;
-			iSeq2   = (int)sfird2.Seq_ID;
+			iSeq1   = sfird1.Seq_ID;
+			iSeq2   = sfird2.Seq_ID;
 		}
 		else
 		{
@@ -46,8 +46,8 @@ public class CSeqIDCompareClass : IComparer
 
 			ifird1 	= (FileAllocator.NewDataSet.Interleaved_File_IDRow)x;
 			ifird2 	= (FileAllocator.NewDataSet.Interleaved_File_IDRow)y;
-			iSeq1   = (int)ifird1.Seq_ID;
-			iSeq2  	= (int)ifird2.Seq_ID;
+			iSeq1   = ifird1.Seq_ID;
+			iSeq2  	= ifird2.Seq_ID;
 		}
 
 		if (m_desc)

@@ -112,7 +112,7 @@ internal class Module
 			for (int i = 0; i < files.Count; i++)
 			{
 				pFile = files[i] as FileAllocator.CBaseFile;
-				if (pFile.FileType == 1)
+				if (pFile.FileType == (byte)FileAllocator.CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY)
 					continue;
 				if (string.Compare(pFile.FileExt, ".m2ts", true) == 0)
 					nM2TSCnt++;
@@ -126,7 +126,7 @@ internal class Module
 			for (int i = 0; i < files.Count; i++)
 			{
 				pFile = files[i] as FileAllocator.CBaseFile;
-				if (pFile.FileType == 1)
+				if (pFile.FileType == (byte)FileAllocator.CBaseFile.FILE_CHARACTERISTICS.FILE_CHAR_DIRECTORY)
 					continue;
 				if (layerBreakFileID == pFile.FileId)
 					bFindLayerBreak = true;

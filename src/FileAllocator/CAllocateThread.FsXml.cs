@@ -205,7 +205,7 @@ namespace FileAllocator
 		//  論理ディレクトリ構造に無いファイルID、2度指定されたファイルIDはNG
 		//------------------------------------------------------------------
 		[return: MarshalAs(UnmanagedType.U1)]
-		private bool CheckPhisicalFileID()
+		private bool CheckPhysicalFileID()
 		{
 			ArrayList						pIDs = new ArrayList();
 			string							pErrMsg = null;

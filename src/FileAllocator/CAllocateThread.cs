@@ -275,7 +275,7 @@ namespace FileAllocator
 				m_pAllocator.SetDriveType(m_driveType);
 	
 				//途中中断え向け：AllocationThreadインスタンス
-				m_pAllocator.SetAlocateThread( this );
+				m_pAllocator.SetAllocateThread( this );
 				
 				
 				//FS記述子からアロケータクラスのメンバ変数に情報をセットする
@@ -490,7 +490,7 @@ namespace FileAllocator
 				pInvFileRows = null;
 				nFileArray = null;
 				
-				if (!CheckPhisicalFileID()) {
+				if (!CheckPhysicalFileID()) {
 					return false;
 				}
 				

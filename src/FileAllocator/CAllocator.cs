@@ -83,7 +83,7 @@ namespace FileAllocator
                 m_pVolume.SetError( pError );
             }
         }
-        public void SetAlocateThread( CAllocateThread pAllocThread )
+        public void SetAllocateThread( CAllocateThread pAllocThread )
         {
             m_pAllocThread = pAllocThread;
         }
@@ -161,7 +161,7 @@ namespace FileAllocator
         public Boolean AddPhysicalFileGroup(byte byAllocationType, int nCount, int[] nFileId)
         {
             CPhysicalAllocationInfo pGroup = null;
-            CAllocationFile p = null;
+            CAllocationFile pFile = null;
             string pMsg = null;
 
             if (nCount <= 0)
@@ -178,11 +178,11 @@ namespace FileAllocator
             for (int nNo = 0; nNo < nCount; nNo++)
             {
                 
-                p = m_pVolume.SearchFile((uint)nFileId[nNo]);
-                if( p != null )
+                pFile = m_pVolume.SearchFile((uint)nFileId[nNo]);
+                if( pFile != null )
                 {
-                    p.GroupType = byAllocationType;
-                    pGroup.AddFile( p );
+                    pFile.GroupType = byAllocationType;
+                    pGroup.AddFile( pFile );
                 }
                 else
                 {
@@ -305,9 +305,6 @@ namespace FileAllocator
             udf_image.physical_dir_structRow pPhyStr = null;
             udf_image.metadataRow pMeta              = null;
             udf_image.metadata_mirrorRow pMetaMir    = null;
-            System.IO.DirectoryNotFoundException ex1 = null;
-            System.IO.FileNotFoundException ex2      = null;
-            Exception ex                             = null;
             uint nMirrorLBN;
 
             Assembly  exeAsm = null;
@@ -415,22 +412,19 @@ namespace FileAllocator
             }
             catch (System.IO.DirectoryNotFoundException vEx)
             {
-                ex1 = vEx;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, ex1.Message);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, vEx.Message);
                 SetErrorInfo(  MuxStatusCode.E_FS_DIRECTORY_NOT_EXISTS,   m_pError.GetErrorList()  );
                 return false;
             }
             catch (System.IO.FileNotFoundException vEx)
             {
-                ex2 = vEx;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, ex2.Message);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, vEx.Message);
                 SetErrorInfo(  MuxStatusCode.E_FS_DIRECTORY_NOT_EXISTS,   m_pError.GetErrorList()  );
                 return false;
             }
             catch (Exception vEx)
             {
-                ex = vEx;
-                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, ex.Message);
+                m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, vEx.Message);
                 SetErrorInfo(  MuxStatusCode.E_FS_WRITE_UDF_XML_FAILED,   m_pError.GetErrorList()  );
                 return false;
             }
@@ -504,7 +498,7 @@ namespace FileAllocator
 
 	        if(bRtn)
 	        {
-		        bRtn = WriteFileAddrress( pFileAddr, m_pVolume.GetLogicalRootDirectory() );
+		        bRtn = WriteFileAddress( pFileAddr, m_pVolume.GetLogicalRootDirectory() );
 	        }
 
             if(bRtn)
@@ -861,7 +855,7 @@ namespace FileAllocator
             int nSecPerEcc = ( m_driveType == MuxDriveType.DRIVE_R ) ? 16 : 32;
             uint nSpecMaxSectors = (uint)(ecc * nSecPerEcc);
 
-            return (uint)nSpecMaxSectors;
+            return nSpecMaxSectors;
         }
         /// <summary>
         /// コンテントハッシュテーブルを書き込む
@@ -1274,8 +1268,8 @@ namespace FileAllocator
         {
             CPhysicalAllocationInfo pGrp = null;
             uint nStartLBN;
-            uint l1;
-            uint l2;
+            uint nLength0;
+            uint nLength1;
             byte byLayerNo = 0;
 
             m_pVolume.CalcUIDMappingDataSectors();
@@ -1349,17 +1343,17 @@ namespace FileAllocator
                     m_pVolume.Files1 = nStartLBN - (m_pLayerBreak.LayerBreakPoint + 32 + m_pVolume.MetadataMirrorFile) ;
                     m_pVolume.Files1 = m_pVolume.AdjustEccBlock( m_pVolume.Files1,false ) ;
                }
-                l1 = m_pVolume.GetLayerLength(0);
-                l2 = m_pVolume.GetLayerLength(1);
-                if(l1 < l2)
+                nLength0 = m_pVolume.GetLayerLength(0);
+                nLength1 = m_pVolume.GetLayerLength(1);
+                if(nLength0 < nLength1)
                 {
                     uint max = GetSpecMaxLayerSize();
                     if( max == 0 )
                     {
-                        max = l1;
+                        max = nLength0;
                     }
                     m_pError.SetErrorList( CErrorDetail.FileAllocatorErrorCode.STS_LAYER_SIZE_ERR, this);
-                    ThrowMuxErr( MuxStatusCode.E_FS_LAYER1_SIZE_ERR, l1.ToString(), l2.ToString(), max.ToString());
+                    ThrowMuxErr( MuxStatusCode.E_FS_LAYER1_SIZE_ERR, nLength0.ToString(), nLength1.ToString(), max.ToString());
                     return false;
                 }
             }
@@ -1630,7 +1624,7 @@ namespace FileAllocator
         /// <summary>
         /// ファイルのアドレスの位置を出力する
         /// </summary>
-        private Boolean WriteFileAddrress(CFileAddrMap pFileAddr, 
+        private Boolean WriteFileAddress(CFileAddrMap pFileAddr, 
                     CAllocationDirectory pParent)
         {
             CAllocationFile pFile   = null;
@@ -1673,7 +1667,7 @@ namespace FileAllocator
                     pChildDir= pParent.GetDirectoryOrFile(nLoop) as CAllocationDirectory;
                     if(pChildDir != null)
                     {
-                        if( this.WriteFileAddrress(pFileAddr, pChildDir) == false )
+                        if( this.WriteFileAddress(pFileAddr, pChildDir) == false )
                         {
                             return false;
                         }
@@ -1865,7 +1859,6 @@ namespace FileAllocator
         private Boolean CopyFile( string src, string dst )
         {
             string pParent = null;
-            Exception ex = null;
             pParent = System.IO.Path.GetDirectoryName( dst );
             if( !System.IO.Directory.Exists( pParent ) && !CreateFolder( pParent ) )
             {
@@ -1878,15 +1871,13 @@ namespace FileAllocator
             }
             catch( Exception e )
             {
-                ex = e;
-                m_pError.SetErrorList( CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, ex.Message );
+                m_pError.SetErrorList( CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message );
                 SetErrorInfo(  MuxStatusCode.E_COMMON_CODE_ERR,   m_pError.GetErrorList()  );
             }
             return false;
         }
         private Boolean CreateFolder( string folder )
         {
-            Exception ex = null;
             if( System.IO.Directory.Exists( folder ) )
             {
                 return true;
@@ -1898,15 +1889,13 @@ namespace FileAllocator
             }
             catch( Exception e )
             {
-                ex = e;
-                m_pError.SetErrorList( CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, ex.Message );
+                m_pError.SetErrorList( CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message );
                 SetErrorInfo(  MuxStatusCode.E_COMMON_CODE_ERR,   m_pError.GetErrorList()  );
             }
             return false;
         }
         private Boolean DeleteFolder( string folder )
         {
-            Exception ex = null;
             if( !System.IO.Directory.Exists( folder ) )
             {
                 return true;
@@ -1918,8 +1907,7 @@ namespace FileAllocator
             }
             catch( Exception e )
             {
-                ex = e;
-                m_pError.SetErrorList( CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, ex.Message );
+                m_pError.SetErrorList( CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message );
                 SetErrorInfo(  MuxStatusCode.E_COMMON_CODE_ERR,   m_pError.GetErrorList()  );
             }
             return false;

@@ -15,7 +15,7 @@ namespace FileAllocator
 		private uint			m_nFiles_0;
 		private uint			m_nMetadataMirrorFile;
 		private uint			m_nFiles_1;
-		private uint			m_nRserveVolumeStructure;
+		private uint			m_nReserveVolumeStructure;
 		private string			m_pVolumeId;
 		private string			m_pVolumeSetId;
 		private string			m_AppId;
@@ -39,7 +39,7 @@ namespace FileAllocator
 			m_nFiles_0				= 0;
 			m_nMetadataMirrorFile	= 0;
 			m_nFiles_1				= 0;
-			m_nRserveVolumeStructure= 288;
+			m_nReserveVolumeStructure= 288;
 			m_bRecordingDateValid	= false;
 			m_nMirrorLayerNo		= 0;
 			m_pLogicalRoot=new CAllocationDirectory(0,null,null);
@@ -140,14 +140,14 @@ namespace FileAllocator
 					nDescLength += GetFIDLength(pChild.FileName);
 					nSectors++;
 						// Length of DirectoryICB
-					int nHashData =  1073739776;
+					int nMaxExtentSize =  1073739776;
 					if(String.Compare(pChild.FileExt,".m2ts",true) == 0)
 					{
-						nHashData =  1073676288;
+						nMaxExtentSize =  1073676288;
 					}
-					nHLength = (uint)(pChild.FileSize/nHashData);
+					nHLength = (uint)(pChild.FileSize/nMaxExtentSize);
 					nHOneLength = 0;
-					if((uint)(pChild.FileSize % nHashData) != 0)
+					if((uint)(pChild.FileSize % nMaxExtentSize) != 0)
 					{
 						nHLength++;
 					}
@@ -155,7 +155,7 @@ namespace FileAllocator
 					{
 						uint nLeft = nHLength - 112;
 						nHOneLength = nLeft/124;
-						if((uint)(nLeft % 124) != 0)
+						if(nLeft % 124 != 0)
 						{
 							nHOneLength++;
 						}
@@ -300,8 +300,6 @@ namespace FileAllocator
 		}
 		public uint CalcTotalFileSector(byte byLayer)
 		{
-			uint nAllocatedFile= 0;
-
 			if(byLayer == 0)
 			{
 				m_nFiles_0 = AdjustEccBlock(m_nFiles_0, false);
@@ -406,7 +404,7 @@ namespace FileAllocator
 		}
 		public uint GetVolumeSpaceLength()
 		{
-			return (m_nVolumeStructure + GetLogicalVolumeSpaceLength() + m_nRserveVolumeStructure);
+			return (m_nVolumeStructure + GetLogicalVolumeSpaceLength() + m_nReserveVolumeStructure);
 		}
 		public uint GetLogicalVolumeSpaceLength()
 		{
@@ -423,7 +421,7 @@ namespace FileAllocator
 				if(m_byNumOfLayers == 1)
 				{
 					nLength += m_nMetadataMirrorFile + 32;
-					nLength += m_nRserveVolumeStructure;
+					nLength += m_nReserveVolumeStructure;
 				}
 				else
 				{
@@ -434,7 +432,7 @@ namespace FileAllocator
 				}
 			}
 			else {
-				nLength = m_nFiles_1 + m_nRserveVolumeStructure;
+				nLength = m_nFiles_1 + m_nReserveVolumeStructure;
 				if(m_nMirrorLayerNo == 1)
 				{
 					nLength += m_nMetadataMirrorFile + 32;
@@ -454,15 +452,15 @@ namespace FileAllocator
 			{
 				if(m_driveType == MuxDriveType.MUX_DRIVE_TYPE_BD)
 				{
-					nFAU = (uint)~(GetLayerLAU(0));
+					nFAU = ~(GetLayerLAU(0));
 				}
 				else
 				{
-					nFAU = (uint)~(GetLayerLAU(0) + 4261412865u);
+					nFAU = ~(GetLayerLAU(0) + 4261412865u);
 				}
 
 				if(m_driveType == MuxDriveType.MUX_DRIVE_TYPE_BD){
-					nFAU = (uint)(nFAU & 16777215u);
+					nFAU = nFAU & 16777215u;
 				}
 			}
 			return nFAU;
@@ -475,18 +473,18 @@ namespace FileAllocator
 			{
 				if(m_driveType == MuxDriveType.MUX_DRIVE_TYPE_BD)
 				{
-					nLAU = (uint)(GetLayerLength(0) + GetDataZoneSize() - 1);
+					nLAU = GetLayerLength(0) + GetDataZoneSize() - 1;
 				}
 				else
 				{
-					nLAU= (uint)(GetLayerLength(0) + GetDataZoneSize() - 2);
+					nLAU= GetLayerLength(0) + GetDataZoneSize() - 2;
 				}
 			}
 			else
 			{
-				nLAU = (uint)(GetLayerFAU(1) + GetLayerLength(1) - 1);
+				nLAU = GetLayerFAU(1) + GetLayerLength(1) - 1;
 			}
-			if(m_driveType == MuxDriveType.MUX_DRIVE_TYPE_BD){nLAU=(uint)(nLAU & 16777215u);}
+			if(m_driveType == MuxDriveType.MUX_DRIVE_TYPE_BD){nLAU=nLAU & 16777215u;}
 
 			return nLAU;
 		}
