@@ -226,12 +226,12 @@ namespace FileAllocator
 		public uint ReadRecordingRate()
 		{
 			CIMF_m2ts imf_m2ts = null;
-			IMFData_MSTSInfo stInfo = default(IMFData_MSTSInfo);
+			IMFData_M2TSInfo stInfo = default(IMFData_M2TSInfo);
 
 			if (m_nRecRate > 0)
 				return m_nRecRate;
 			imf_m2ts = new CIMF_m2ts(ImfFolder);
-			stInfo = new IMFData_MSTSInfo();
+			stInfo = new IMFData_M2TSInfo();
 			if( imf_m2ts.ReadData(ref stInfo) == false )
 				return 0;
 			m_nRecRate = stInfo.uiTSRecRate;

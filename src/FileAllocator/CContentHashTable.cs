@@ -69,7 +69,7 @@ namespace FileAllocator
 
         private bool CreateEmptyFile(string path, UInt32 size)
         {
-            System.IO.FileAttributes ReadOnlyFlag = new FileAttributes();
+            System.IO.FileAttributes FileAttr = new FileAttributes();
             UInt32 RemainingSize;
             UInt32 WriteSize;
             BinaryWriter pWriter = null;
@@ -83,7 +83,7 @@ namespace FileAllocator
                 bFileExist = System.IO.File.Exists(path);
                 if (bFileExist)
                 {
-                    ReadOnlyFlag = System.IO.File.GetAttributes(path);
+                    FileAttr = System.IO.File.GetAttributes(path);
                     System.IO.File.Delete(path);
                 }
 
@@ -111,7 +111,7 @@ namespace FileAllocator
                 pStream.Close();
                 if (bFileExist)
                 {
-                    System.IO.File.SetAttributes(path, ReadOnlyFlag);
+                    System.IO.File.SetAttributes(path, FileAttr);
                 }
             }
             catch (System.Exception e)

@@ -17,7 +17,7 @@ namespace FileAllocator
 
 	public class CIMF_m2ts : CIMFBase
 	{
-		IMFData_MSTSInfo		m_data;
+		IMFData_M2TSInfo		m_data;
 		bool				m_bIsRead;
 
 		public CIMF_m2ts(string pPath)
@@ -40,7 +40,7 @@ namespace FileAllocator
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		public bool ReadData(ref IMFData_MSTSInfo pData)
+		public bool ReadData(ref IMFData_M2TSInfo pData)
 		{
 			bool iRet = true;
 

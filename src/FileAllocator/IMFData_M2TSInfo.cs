@@ -2,7 +2,7 @@ namespace FileAllocator {
     using System.Runtime.InteropServices;
     [StructLayoutAttribute(LayoutKind.Sequential)]
     [Microsoft.VisualC.MiscellaneousBitsAttribute(1)]
-    public struct IMFData_MSTSInfo {
+    public struct IMFData_M2TSInfo {
         
         public uint uiTSRecRate;
         
