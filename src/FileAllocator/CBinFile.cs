@@ -161,7 +161,7 @@ namespace FileAllocator
                     try
                     {
                         sbyte* ansiString = (sbyte*)ansiHandle.ToPointer();
-                        for (int i = 0; i < val.Length; i++)
+                        for (int i = 0, n = System.Text.Encoding.Default.GetByteCount(val); i < n; i++)
                         {
                             m_bw.Write(ansiString[i]);
                         }
@@ -280,7 +280,7 @@ namespace FileAllocator
             }
             else
             {
-                valBytes = new byte[val.Length];
+                valBytes = new byte[System.Text.Encoding.Default.GetByteCount(val)];
                 valBytes.Initialize();
                 CopyString(valBytes, 0, val, valBytes.Length);
                 return WriteWithHash(valBytes);
@@ -412,9 +412,9 @@ namespace FileAllocator
                 return;
             }
 
-            if (str.Length < len)
+            if (System.Text.Encoding.Default.GetByteCount(str) < len)
             {
-                len = str.Length;
+                len = System.Text.Encoding.Default.GetByteCount(str);
             }
 
             unsafe

@@ -84,6 +84,7 @@ namespace FileAllocator
                 if (bFileExist)
                 {
                     FileAttr = System.IO.File.GetAttributes(path);
+                    System.IO.File.SetAttributes(path, FileAttributes.Normal);
                     System.IO.File.Delete(path);
                 }
 
@@ -111,11 +112,21 @@ namespace FileAllocator
                 pStream.Close();
                 if (bFileExist)
                 {
-                    System.IO.File.SetAttributes(path, FileAttr);
+                    System.IO.File.SetAttributes(path, FileAttr & ~FileAttributes.ReadOnly);
                 }
             }
             catch (System.Exception e)
             {
+                if (pWriter != null)
+                {
+                    try
+                    {
+                        pWriter.Close();
+                    }
+                    catch (IOException)
+                    {
+                    }
+                }
                 m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_EXCEPTION, this, e.Message);
                 ThrowMuxErr(MuxStatusCode.E_FS_CREATE_FILE_FAILED, e.Message, -1.0f, path);
                 return false;

@@ -119,7 +119,7 @@ namespace FileAllocator
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool Pause([MarshalAs(UnmanagedType.U1)] bool bPause)
 		{
-			if (m_pThread == null)
+			if (m_pThread == null || !m_pThread.IsAlive)
 			{
 				m_pError.SetErrorList(CErrorDetail.FileAllocatorErrorCode.STS_NOT_ALLOCATE_START, this);
 

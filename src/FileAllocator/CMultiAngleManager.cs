@@ -155,7 +155,7 @@ namespace FileAllocator
 					if (pExt == null || pFileInfo == null) {
 						break;
 					}
-					nSize = pExt.m_nSize * 192u;
+					nSize = pExt.m_nSize * 192L;
 					while (nSize > 0) {
 						uint nExtSize;
 						if (1073676288L < nSize)
@@ -255,6 +255,9 @@ namespace FileAllocator
 					}
 					nRet = pFile.m_pExtentList.Count;
 				} catch (Exception ex) {
+					if (pStrm != null) {
+						pStrm.Close();
+					}
 					m_pError.SetExceptionError(ex.Message);
 					SetErrorInfo(MuxCommon.MuxStatusCode.ERROR_ALLOCATE, m_pError.GetErrorList());
 					nRet = 0;

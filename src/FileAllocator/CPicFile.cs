@@ -33,6 +33,9 @@ namespace FileAllocator
 					this,
 					e.Message);
 
+				if (m_pFs != null) {
+					m_pFs.Close();
+				}
 				m_pFs = null;
 
 				return false;
